@@ -1,0 +1,915 @@
+using System;
+using System.IO.Ports;
+using System.Windows.Forms;
+
+namespace GST2
+{
+    public partial class Form1 : Form
+    {
+        /// <summary>
+        /// Metoda provádí zpracování dat přijatých z USB portu. Zpracování se odvíjí v závislosti na právě prováděné akci.
+        /// Při provádění operace se mění text v tslKomunikace ve stavové řádce - data jsou zobrazena v textu Konstanty[#].Oznaceni.
+        /// </summary>
+        private void ZpracujPrijataData(byte[] text, bool dioda)
+        {
+            // Counts every received frame of any kind. OdeslatVse and NacistVse reset it to 0
+            // before a full transfer.
+            PoradiPosilaneKonstanty++;
+
+            if (dioda) { NastavDiodu(2); }                      //Mrkne dioda
+
+            tslKomunikace.Text = LocRM.GetString("msg014");
+
+            Int32 Pozice = -1;
+
+            // While searching for a port or checking the connection, only the firmware-version
+            // reply (255, 7) is acted on, and every other frame is ignored.
+            if (HledaniPortu == true || ZjistujeZdaJePripojen == true)          //Hledání portu, CPU odpovídá
+            {
+                if (text[0] == 255 && text[1] == 7)
+                {
+                    // A first version byte above 128 marks the wireless variant. 128 is removed so
+                    // that only the version digit remains, so 0x81 gives wireless and digit 1.
+                    if (text[4] > 128)
+                    {
+                        text[4] = System.Convert.ToByte(System.Convert.ToInt16(text[4]) - 128);
+                        BezdratovaVerze = true;
+                    }
+                    else
+                    {
+                        BezdratovaVerze = false;
+                    }
+                    NastavBezdratovouVerzi();
+                    // Each byte is printed in hex, so bytes 1, 3, 0, 2 show as "13.02".
+                    try { verzeFW.Text = text[4].ToString("X1") + text[5].ToString("X1") + '.' + text[6].ToString("X1") + text[7].ToString("X1"); }
+                    catch (Exception) { verzeFW.Text = "?"; }
+
+                    NastavGSMc();
+                    tslKomunikace.Text = LocRM.GetString("msg015");
+
+                    // Only when this test passes does the search end. Otherwise HledaniPortu stays
+                    // set and timer1 keeps running.
+                    if (text[4] != 0 || text[5] != 0 && text[6] != 0 && text[7] != 0)   //verze může být v hodnotách 0000 až 9999
+                    {
+                        HledaniPortu = false;
+                        NaselPort = true;
+                        PoslatZadostFW = false;
+                        timer1.Enabled = false;
+
+                        // When only checking the connection, timer4 is also stopped.
+                        if (ZjistujeZdaJePripojen)
+                        {
+                            ZjistujeZdaJePripojen = false;
+                            tslKomunikace.Text = this.Prejmenuj2(LocRM.GetString("msg063"));
+                            timer4.Enabled = false;
+                        }
+                        VypniTlacitka(false);
+                    }
+                }
+            }
+
+            else if (text[0] == 255)
+            {
+                // The reply to the learning-state query (0xC4). Clearing NacistUceni stops
+                // PosliData from repeating it, and 0x41 in text[2] means learning is on.
+                if(text[1] == 0x02)
+                {
+                    NacistUceni = false;
+                    uceniHK = (text[2] == 0x41); //0x41=ON
+                    timer1.Enabled = false;
+                    VypniTlacitka(false);
+                    tslKomunikace.Text = LocRM.GetString("msg055");
+                    NastavUceni();
+                }
+                else if (text[1] == 0x03 && Poslano != "RESET")       //Informace o tom, konstanta, která má spustit restart, se právě ukládá
+                {
+                    VypniUceni = false;
+                    timer1.Enabled = false;
+                    VypniTlacitka(false);
+                    tslKomunikace.Text = LocRM.GetString("msg056");
+                    NastavUceni();
+                }
+                else if (text[1] == 0x04 && text[2] == 0x00 && text[3] == 0x00)     //Informace o stavu works
+                {                                                                   //Přišla zpráva indikující, jestli je zařízeni nakonfigurované, tedy jestli má nejen ZónuGC001 ale i works
+                    PoslatDotazNakonfigurovana = false;
+
+                    timer1.Enabled = false;
+                    VypniTlacitka(false);
+                    tslKomunikace.Text = LocRM.GetString("msg064");
+
+                    // 78 is ASCII 'N'. PosliZadost is called in either case.
+                    if (text[4] == 78) //N - nenakonfigurovana
+                    { 
+                        NeposilejNic();
+                        MessageBox.Show(LocRM.GetString("msg065")); 
+                    }              
+
+                    PosliZadost();
+                }
+                else if (text[1] == 0x05 && CisloMazanehoHK > -1) //Pokud je odeslána teplota jednoho smazaného HK tak máme
+                {                                                 //brát v úvahu PoždadavekSmazat - v případě více prvků
+                    Int32 NMHK = -1;                              //Načteme číslo právě smazaného HK              
+
+                    try { NMHK = System.Convert.ToInt16(text[2]) * 256 + System.Convert.ToInt16(text[3]); }
+                    catch (Exception) { NMHK = -1; }
+                    
+                    PocetHK = 0;
+
+                    try { PocetHK = System.Convert.ToInt16(text[4]) * 256 + System.Convert.ToInt16(text[5]); }
+                    catch (Exception) { PocetHK = 0; }
+
+                    if(NMHK>-1)                //Pořadové číslo controlleru
+                    {
+                        // Shifts the later entries down one place to close the gap. For example,
+                        // deleting number 3 with a new count of 4 copies HK[3] to HK[2] and HK[4]
+                        // to HK[3]. Because HK[PocetHK] is read, HK must hold at least PocetHK + 1
+                        // entries. ZmenaNazvu and Poradi are not moved.
+                        for(Int32 i=NMHK-1; i<PocetHK; i++)
+                        {
+                            HK[i].Nazev = HK[i+1].Nazev;
+                            HK[i].Poslano = HK[i + 1].Poslano;
+                            HK[i].VyrobniCislo = HK[i + 1].VyrobniCislo;
+                            HK[i].Teplota = HK[i + 1].Teplota;
+                            HK[i].MaOdeslatSMS = HK[i + 1].MaOdeslatSMS;
+                            HK[i].Poslano = HK[i + 1].Poslano;
+                            HK[i].ChybaTeploty = HK[i + 1].ChybaTeploty;
+                            HK[i].Alarm = HK[i + 1].Alarm;
+                            HK[i].ChybaBaterie = HK[i + 1].ChybaBaterie;
+                        }
+                        ZobrazitHK();
+                    }
+
+                    CisloMazanehoHK = -1;
+                    tslKomunikace.Text = LocRM.GetString("msg049");
+                    timer1.Enabled = false;
+                    VypniTlacitka(false);
+                }
+                else if (text[2] * 256 + text[3] >= 290 && text[2] * 256 + text[3] <= 293)            //Pokud přišel název některého HK tak ten ukládáme a znovu ho zobrazíme na plochu
+                {
+                    Int32 Strana = System.Convert.ToInt16(text[2] * 256 + text[3]) % 290 * 16;
+
+                    if (System.Convert.ToInt16(text[2] * 256 + text[3]) % 290 <= NacistNazvyHK) { NacistNazvyHK--; }
+                    
+                    for (Int32 i = 0; i < 16; i++)
+                    {
+                        if (Strana + i < PocetHK)
+                        {
+                            HK[Strana + i].ZmenaNazvu = false;
+                            String Nazev = "";
+                            for (Int32 j = 0; j < 8; j++)
+                            {
+                                Nazev = Nazev + System.Convert.ToString(System.Convert.ToChar(text[4 + i * 8 + j]));
+                            }
+                            HK[Strana + i].Nazev = Nazev;
+                        }
+                    }
+                    ZobrazitHK();
+                    timer1.Enabled = false;
+                    VypniTlacitka(false);
+                    tslKomunikace.Text = LocRM.GetString("msg057");
+                    PosliZadost();
+                }
+                else if (text[2] * 256 + text[3] == 285)                                    //Pokud přišel celkový počet HK tak ukládáme informaci o tom jaký je počet HK
+                {
+                    try { PocetHK = System.Convert.ToInt16(text[5]) * 256 + System.Convert.ToInt16(text[6]); }
+                    catch (Exception) { PocetHK = 0; }
+
+                    // For example, 1–128 detectors give 0, 129–256 give 1, and a count of 0 gives
+                    // -1.
+                    NacistNazvyHK = (PocetHK + 127) / 128 - 1;
+
+                    // Only on the first count reply of a read, every entry is reset: not received,
+                    // name pending, and ordered by index. ZmenaNazvu stays set until that entry's
+                    // name page arrives or is acknowledged.
+                    if (NactiPrvniHK)
+                    {
+                        for (Int32 i = 0; i < PocetHK; i++)
+                        {
+                            HK[i].Poslano = false;
+                            HK[i].ZmenaNazvu = true;
+                            HK[i].Poradi = i;
+                        }
+                        NactiPrvniHK = false;
+                    }
+
+                    Int32 PoradovaPozice = -1;
+
+                    try { PoradovaPozice = System.Convert.ToInt16(text[7]) * 256 + System.Convert.ToInt16(text[8]); }
+                    catch (Exception) { PoradovaPozice = -1; }
+
+                    // A position of 0 means no record is attached, and a position of 1 fills
+                    // HK[0].
+                    if (PoradovaPozice > 0)
+                    {
+                        HK[PoradovaPozice - 1].Poslano = true;
+                        HK[PoradovaPozice - 1].Poradi = PoradovaPozice;
+                        // The serial number is three bytes, big-endian.
+                        HK[PoradovaPozice - 1].VyrobniCislo = System.Convert.ToInt16(text[9]) * 256 * 256 + System.Convert.ToInt16(text[10]) * 256 + System.Convert.ToInt16(text[11]);
+                        // The low 7 bits give whole degrees and the top bit negates them before
+                        // the tenths in the low nibble of text[13] are added. For example, 0x15
+                        // and 0x03 give 21.3.
+                        HK[PoradovaPozice - 1].Teplota = System.Convert.ToSingle(text[12] & 127);
+                        if (System.Convert.ToInt16(text[12]) >= 128) { HK[PoradovaPozice - 1].Teplota = HK[PoradovaPozice - 1].Teplota * -1; }
+                        HK[PoradovaPozice - 1].Teplota = HK[PoradovaPozice - 1].Teplota + System.Convert.ToSingle(text[13] & 15) / 10;
+                        HK[PoradovaPozice - 1].MaOdeslatSMS = (System.Convert.ToSingle(text[13] & 16) != 0);
+                        HK[PoradovaPozice - 1].ChybaTeploty = (System.Convert.ToSingle(text[13] & 32) != 0);
+                        HK[PoradovaPozice - 1].Alarm = (System.Convert.ToSingle(text[13] & 64) != 0);
+                        HK[PoradovaPozice - 1].ChybaBaterie = (System.Convert.ToSingle(text[13] & 128) != 0);
+                        // The display is refreshed only when the last record arrives.
+                        if (PoradovaPozice == PocetHK) { ZobrazitHK(); }
+                    }
+                    tslKomunikace.Text = LocRM.GetString("msg048");
+                    timer1.Enabled = false;
+                    VypniTlacitka(false);
+                    PosliZadost();
+                }
+                else if (text[1] == 7)                       //Verze firmware
+                {
+                    if (text[4] > 128)
+                    {
+                        text[4] = System.Convert.ToByte(System.Convert.ToInt16(text[4]) - 128);
+                        BezdratovaVerze = true;
+                    }
+                    else
+                    {
+                        BezdratovaVerze = false;
+                    }
+                    NastavBezdratovouVerzi();
+                    try { verzeFW.Text = text[4].ToString("X1") + text[5].ToString("X1") + '.' + text[6].ToString("X1") + text[7].ToString("X1"); }
+                    catch (Exception) { verzeFW.Text = "?"; }
+                    NastavGSMc();
+                    tslKomunikace.Text = LocRM.GetString("msg015");
+                    PoslatZadostFW = false;
+                    timer1.Enabled = false;
+                    VypniTlacitka(false);
+                    PosliZadost();
+                }
+                else if (text[1] == 3) //Příkaz odeslán a následně proveden
+                {
+                    tslKomunikace.Text = LocRM.GetString("msg016");
+                    timer1.Enabled = false;
+                    VypniTlacitka(false);
+                    PosliZadost();
+                }
+                else
+                {
+                    Int32 PosziceTemp = -1;
+                    try { PosziceTemp = System.Convert.ToInt16(text[2]) * 256 + System.Convert.ToInt16(text[3]); }
+                    catch (Exception) { }
+
+                    if (PosziceTemp != -1)
+                    {
+                        try
+                        {
+                            Pozice = VratCisloKonstanty(System.Convert.ToInt16(System.Convert.ToChar(text[2])) * 256 + System.Convert.ToInt16(System.Convert.ToInt16(text[3]))); 
+                        }
+                        catch (Exception) { }
+
+                        // ID 283 packs both inputs and both outputs. A pair of equal bytes 250,
+                        // 240, 230 or 220 is a status code shown as text, not a temperature.
+                        if (PosziceTemp == 283)                     //Přišla odpověď konstanty Teploty 1, tedy všech 4 teplot
+                        {
+                            if (text[4] == 250 && text[5] == 250) { lVstup1.Text = LocRM.GetString("msg017"); }
+                            else if (text[4] == 240 && text[5] == 240) { lVstup1.Text = LocRM.GetString("msg018"); }
+                            else if (text[4] == 230 && text[5] == 230) { lVstup1.Text = LocRM.GetString("msg019"); }
+                            else if (text[4] == 220 && text[5] == 220) { lVstup1.Text = LocRM.GetString("msg020"); }
+                            else
+                            {
+                                Double Teplota1 = 0;
+                                // Whole degrees plus tenths, with 128 or more meaning negative.
+                                // For example, 20 and 5 give 20.5, while 133 and 2 give 133.2,
+                                // shown as -5.2.
+                                Teplota1 = System.Convert.ToDouble(text[4]) + System.Convert.ToDouble(text[5]) / 10;
+                                if (Teplota1 >= 128) { Teplota1 = (Teplota1 - 128) * -1; }
+                                lVstup1.Text = LocRM.GetString("msg021") + " " + Teplota1.ToString() + "°C";
+                            }
+
+                            if (text[6] == 250 && text[7] == 250) { lVstup2.Text = LocRM.GetString("msg017"); }
+                            else if (text[6] == 240 && text[7] == 240) { lVstup2.Text = LocRM.GetString("msg018"); }
+                            else if (text[6] == 230 && text[7] == 230) { lVstup2.Text = LocRM.GetString("msg019"); }
+                            else if (text[6] == 220 && text[7] == 220) { lVstup2.Text = LocRM.GetString("msg020"); }
+                            else
+                            {
+                                Double Teplota2 = 0;
+                                Teplota2 = System.Convert.ToDouble(text[6]) + System.Convert.ToDouble(text[7]) / 10;
+                                if (Teplota2 >= 128) { Teplota2 = (Teplota2 - 128) * -1; }
+                                lVstup2.Text = LocRM.GetString("msg021") + " " + Teplota2.ToString() + "°C";
+                            }
+
+                            // Only byte value 1 shows msg022, and any other value shows msg023.
+                            if (text[8] == 1) { lVystup1.Text = LocRM.GetString("msg022"); }
+                            else { lVystup1.Text = LocRM.GetString("msg023"); }
+
+                            if (text[9] == 1) { lVystup2.Text = LocRM.GetString("msg022"); }
+                            else { lVystup2.Text = LocRM.GetString("msg023"); }
+
+                            VypniTlacitka(false);
+                            // timer2 is started only after a temperature reply.
+                            timer2.Enabled = true;
+                            timer1.Enabled = false;
+                            PosliZadost();
+                        }
+                        else
+                        {
+                            if (Pozice >= 0)                                    //Pokud je dostupná konstanta
+                            {
+                                // text[1] holds the frame length minus one, which is payload + 3
+                                // (see the header built in PosliData), so this gives the payload
+                                // size. For example, a 2-byte payload arrives with length byte 5.
+                                Int32 Velikost = System.Convert.ToInt16(text[1]) - 3;
+                                // The first four characters of Typ choose the encoding, so Typ
+                                // must be at least 4 characters long, or Substring throws.
+                                String Typ = Konstanty[Pozice].Typ.Substring(0, 4);
+                                Konstanty[Pozice].Hodnota = "";
+                                Int32 i = 0;
+                                switch (Typ)
+                                {
+                                    case "INT ":
+                                        while (i < Velikost)                  //Uložení čísla do celočíselné konstanty
+                                        {
+                                            // INT bytes are joined as decimal text. Digit bytes 0,
+                                            // 1, 5 give "015", while a single INT1 byte such as
+                                            // 200 gives "200".
+                                            Konstanty[Pozice].Hodnota += System.Convert.ToString(System.Convert.ToInt16(text[4 + i]));
+                                            i++;
+                                        }
+                                        break;
+                                    case "DES ":
+                                        if (text[4] != 32 && text[5] != 32)             //32-Mezernik - pokud je na první nebo ve druhé pozici, není v této konstantě číslo
+                                        {
+
+                                            Int32 Cislo1 = System.Convert.ToInt16(text[4]);
+                                            if (Cislo1 >= 128)                          //Pokud je záporné
+                                            {
+                                                Konstanty[Pozice].Hodnota += "-";
+                                                Cislo1 -= 128;
+                                            }
+                                            Konstanty[Pozice].Hodnota += System.Convert.ToString(Cislo1);
+                                            Konstanty[Pozice].Hodnota += ",";
+                                            Konstanty[Pozice].Hodnota += System.Convert.ToString(System.Convert.ToInt16(text[5]) * 10);
+                                        }
+                                        break;
+                                    case "CAS ":                                    //Výpočet počtu sekund ze 3 bytů pro čas
+                                        // Hours, minutes and seconds in three bytes become a count
+                                        // of seconds. For example, 19, 5, 0 gives 68700, the same
+                                        // value PosliData splits back into bytes.
+                                        Konstanty[Pozice].Hodnota = System.Convert.ToString(System.Convert.ToInt64(text[4]) * 60 * 60 + System.Convert.ToInt64(text[5]) * 60 + System.Convert.ToInt64(text[6]));
+                                        break;
+                                    case "CHAR":                                    //Přenesení všech znaků do textu
+                                        while (i < Velikost)
+                                        {
+                                            Konstanty[Pozice].Hodnota += System.Convert.ToString(System.Convert.ToChar(text[4 + i]));
+                                            i++;
+                                        }
+                                        break;
+                                    case "TEL ":
+                                        // Bytes 0–9 become digits, and any other byte becomes a
+                                        // space. This is the inverse of the TEL branch in
+                                        // PosliData, which sends spaces as 32.
+                                        while (i < Velikost)                     //Uložení čísla do celočíselné konstanty
+                                        {
+                                            byte NacitanaKonstanta = System.Convert.ToByte(text[4 + i]);
+                                            if (NacitanaKonstanta < 10)
+                                            {
+                                                Konstanty[Pozice].Hodnota += System.Convert.ToString(NacitanaKonstanta);
+                                            }
+                                            else
+                                            {
+                                                Konstanty[Pozice].Hodnota += " ";
+                                            }
+                                            
+                                            i++;
+                                        }
+                                        break;
+                                    default:
+                                        break;
+                                }
+
+                                // The 150 constants from GC001 onward are the rows of dgvGSMc and
+                                // are written straight into their row instead of redrawing the
+                                // form. This needs the grid to have 150 rows.
+                                Int32 PozAkt = this.VratCisloKonstanty("GC001");
+                                if (Pozice >= PozAkt && Pozice <= PozAkt + 149) //Pokud se zmenilo Nazev i GSM nezlobit - ukládat rovnou do okna
+                                {
+                                    dgvGSMc.Rows[Pozice - PozAkt].Cells[0].Value = Konstanty[Pozice].Hodnota.Trim();
+                                }
+                                else
+                                {
+                                    KonstantyNaForm();
+                                }
+                                
+                                Konstanty[Pozice].Nactena = true;
+                                tslKomunikace.Text = LocRM.GetString("msg024") + " " + Konstanty[Pozice].Oznaceni;
+                            }
+                            // The read continues with PosliZadost even when the ID matches no
+                            // known constant.
+                            timer1.Enabled = false;
+                            PosliZadost();
+                        }
+                    }
+                }
+            }
+            else if (System.Convert.ToInt16(System.Convert.ToChar(text[1])) * 256 + System.Convert.ToInt16(System.Convert.ToInt16(text[2])) == 285)
+            {
+                // An acknowledgement of ID 285 (0x01, 0x1D, the detector mode frame sent by
+                // PosliData) ends the mode change. It clears the learning flags and NacistHK and
+                // sets NactiPrvniHK so the next detector read starts from scratch.
+                if (ZapniUceni == true)
+                {
+                    ZapniUceni = false;
+                    NastavUceni();
+                }
+                if (VypniUceni == true)
+                {
+                    VypniUceni = false;
+                    NastavUceni();
+                }
+                NacistHK = false;
+                NactiPrvniHK = true;
+                timer1.Enabled = false;
+                tslKomunikace.Text = LocRM.GetString("msg055");
+                Poslano = "";
+                PosliData();
+            }
+            else
+            {
+                // Acknowledgement of a known constant clears its Zmena, so PosliData moves to the
+                // next one.
+                try { Pozice = VratCisloKonstanty(System.Convert.ToInt16(System.Convert.ToChar(text[1])) * 256 + System.Convert.ToInt16(System.Convert.ToInt16(text[2]))); }
+                catch (Exception) { }
+
+                if (Pozice >= 0)
+                {
+                    timer1.Enabled = false;
+                    Konstanty[Pozice].Zmena = false;
+                    tslKomunikace.Text = LocRM.GetString("msg025") + " " + Konstanty[Pozice].Oznaceni;
+                    Poslano = "";
+                }
+                else
+                {
+                    try { Pozice = System.Convert.ToInt16(System.Convert.ToChar(text[1])) * 256 + System.Convert.ToInt16(System.Convert.ToInt16(text[2])); }
+                    catch (Exception) { }
+
+                    // Acknowledgement of a name page clears ZmenaNazvu on that page's 16 entries,
+                    // so PosliData moves to the next page.
+                    if (Pozice >= 290 && Pozice <= 292)     //Načíst jména všech HK - 290+3 je pevně dáno v počtu HK
+                    {
+                        Int32 Strana = Pozice - 290;
+
+                        for (Int32 i = 0; i < 16; i++)
+                        {
+                            if (Strana * 16 + i < PocetHK)
+                            {
+                                HK[Strana * 16 + i].ZmenaNazvu = false;
+                            }
+                        }
+                    }
+                }
+                // Called after every acknowledgement, recognised or not. PosliData picks the next
+                // pending item or re-enables the buttons.
+                PosliData();
+            }
+        }
+
+        private void NactiSerioveCislo(byte[] text)
+        {                     
+        }
+
+        private void btVyhledat_Click(object sender, EventArgs e)
+        {
+            VyhledejPort();
+        }
+
+        /// <summary>
+        /// The status query asks for ID 0x01, 0x1B = 283, which is the temperature and output reply
+        /// handled above.
+        /// </summary>
+        private void btNacistStav_Click(object sender, EventArgs e)
+        {
+            OtevriPort();
+            if (serialPort1.IsOpen)
+            {
+                byte[] TextNaPort = new byte[100];
+
+                TextNaPort[0] = System.Convert.ToByte(0xFF);   //Zahájení komunikace
+                TextNaPort[1] = System.Convert.ToByte(0x89);   //Dotaz na stav modemu
+                TextNaPort[2] = System.Convert.ToByte(0x01);
+                TextNaPort[3] = System.Convert.ToByte(0x1B);
+
+                tslKomunikace.Text = LocRM.GetString("msg026");
+                PosliNaPort(TextNaPort, 4);
+            }
+        }
+
+        private void btOdeslat_Click(object sender, EventArgs e)
+        {
+            OtevriPort();
+            if (serialPort1.IsOpen) 
+            {
+                if (JsouDataVyplnenaOK()) { PosliData(); }
+            }
+            else { MessageBox.Show(LocRM.GetString("msg002")); }
+        }
+
+        private void btOdeslatVse_Click(object sender, EventArgs e)
+        {
+            OdeslatVse();
+        }
+
+        private void OdeslatVse()
+        {
+            Int32 Pozice = this.VratCisloKonstanty("GC001");
+
+            PoradiPosilaneKonstanty = 0;
+            PocetPosilanychKonstant = PocetKonstant;
+
+            // Without multiple phones, the 142 constants from GC001+8 to GC001+149 (149 - 8 + 1)
+            // are neither counted nor sent.
+            if (!JeViceTelefonu) { PocetPosilanychKonstant = PocetPosilanychKonstant - 142; }
+
+            OtevriPort();
+            if (serialPort1.IsOpen)
+            {
+                if (JsouDataVyplnenaOK())
+                {
+                    for (Int32 i = 0; i < PocetKonstant; i++)
+                    {
+                        if (Konstanty[i] != null)
+                        {
+                            Konstanty[i].Nactena = true;
+                            // Skipped: indexes 5, 7 and 21 on the socket variant, the extra phone
+                            // range, TRV below version 13002, and the wireless-only constants on
+                            // wired or socket variants. Every constant is still marked as read.
+                            if (
+                                    (JeZasuvka && (i == 5 || i == 7 || i == 21))
+                                    || 
+                                    (!JeViceTelefonu && (i >= Pozice + 8 && i <= Pozice + 149)) //Streskneme rozsahy jednotlivých vícelistových konstant ve výčet tohoto konstant - 
+                                    ||                                                          //Od ZónaGC001 až do ZónaGC005 - to je ta jedna zóna.
+                                    (Konstanty[i].Oznaceni == "TRV" && CisloVerze() < 13002)    //Neodesílají se konstanty pro telefony, které nejsou akutalní. 
+                                    ||
+                                    ((((!BezdratovaVerze) || JeZasuvka) && (Konstanty[i].Oznaceni == "PKC" || Konstanty[i].Oznaceni == "PPC" || Konstanty[i].Oznaceni == "CKP" || Konstanty[i].Oznaceni == "PDK" || Konstanty[i].Oznaceni == "TE7" || Konstanty[i].Oznaceni == "T3A" || Konstanty[i].Oznaceni == "T3B" || Konstanty[i].Oznaceni == "022" || Konstanty[i].Oznaceni == "023" || Konstanty[i].Oznaceni == "024")))
+                               )
+                            {
+                                Konstanty[i].Zmena = false;
+                        }
+                            else
+                            {
+                                Konstanty[i].Zmena = true;
+                            }
+                        }
+                    }
+                    // After the constants, PosliData also sends the detector mode frame when
+                    // detectors are in use.
+                    NacistHK = pouzivatHK;
+                    PosliData();
+                }
+            }
+            else { MessageBox.Show(LocRM.GetString("msg002")); }
+        }
+
+        private void btNacistVse_Click(object sender, EventArgs e)
+        {
+            NacistVse();
+        }
+
+        private void btNacistHK_Click(object sender, EventArgs e)
+        {
+            OtevriPort();
+            if (serialPort1.IsOpen) //Pokud je port otevřen
+            {
+                NeposilejNic();
+                NactiPrvniHK = true;
+                PosliZadost();
+            }
+            else { MessageBox.Show(LocRM.GetString("msg002")); }
+        }
+
+        private void NacistVse()
+        {
+            PoradiPosilaneKonstanty = 0;
+            PocetPosilanychKonstant = PocetKonstant;
+            if (!JeViceTelefonu) { PocetPosilanychKonstant = PocetPosilanychKonstant - 142; }
+
+            OtevriPort();
+            if (serialPort1.IsOpen)
+            {
+                Int32 Pozice = this.VratCisloKonstanty("GC001");
+                for (Int32 i = 0; i < PocetKonstant; i++)
+                {
+                    if (Konstanty[i] != null)
+                    {
+                        // The same exclusions as sending, apart from the socket indexes. Excluded
+                        // constants are marked as already read, and the rest are marked unread.
+                        if (
+                                (!JeViceTelefonu && (i >= Pozice + 8 && i <= Pozice + 149)) //Streskneme rozsahy jednotlivých vícelistových konstant ve výčet tohoto konstant - 
+                                ||                                                          //Od ZónaGC001 až do ZónaGC005 - to je ta jedna zóna.
+                                (Konstanty[i].Oznaceni == "TRV" && CisloVerze() < 13002)    //Neodesílají se konstanty pro telefony, které nejsou akutalní. 
+                                ||
+                                ((((!BezdratovaVerze) || JeZasuvka) && (Konstanty[i].Oznaceni == "PKC" || Konstanty[i].Oznaceni == "PPC" || Konstanty[i].Oznaceni == "CKP" || Konstanty[i].Oznaceni == "PDK" || Konstanty[i].Oznaceni == "TE7" || Konstanty[i].Oznaceni == "T3A" || Konstanty[i].Oznaceni == "T3B" || Konstanty[i].Oznaceni == "022" || Konstanty[i].Oznaceni == "023" || Konstanty[i].Oznaceni == "024")))
+                           )
+                        {
+                            Konstanty[i].Nactena = true;
+                        }
+                        else
+                        {
+                            Konstanty[i].Nactena = false;
+                        }
+                        // Clearing Zmena leaves nothing pending to write during the read.
+                        Konstanty[i].Zmena = false;
+                    }
+                }
+                PoslatZadostFW = true;
+                PoslatDotazNakonfigurovana = true;
+                NactiPrvniHK = pouzivatHK;
+                PosliZadost();
+            }
+            else { MessageBox.Show(LocRM.GetString("msg002")); }
+        }
+
+        private bool JsouDataVyplnenaOK()
+        {
+            // ok means that a problem was found, and the result is its negation. Every failing
+            // check shows its own message, so several can appear together.
+            bool ok = false;
+
+            if ((konstGSMa1.Text + konstGSMa2.Text + konstGSMa3.Text + konstGSMa4.Text + konstGSMa5.Text + konstGSMa6.Text + konstGSMa7.Text + konstGSMa8.Text) == "")
+            {
+                MessageBox.Show(LocRM.GetString("msg027"));
+                ok = true;
+            }
+            if ((konstGSMb1.Text + konstGSMb2.Text + konstGSMb3.Text + konstGSMb4.Text + konstGSMb5.Text + konstGSMb6.Text + konstGSMb7.Text + konstGSMb8.Text) == "")
+            {
+                MessageBox.Show(LocRM.GetString("msg047"));
+                ok = true;
+            }
+            if (!(JeZasuvka) && !radioButton1.Checked && radioButton7.Checked)
+            {
+                MessageBox.Show(LocRM.GetString("msg028"));
+                ok = true;
+            }
+            if(radioButton1.Checked) //Pokud je volba RKKP a pokud je otevřen formulář GSMc - Zónanastavit HK (platí vždy)
+            {
+                Int32 HKnum = 0;
+                // Stops at the first row that is not empty.
+                for (Int32 i = 0; HKnum == 0 && i < dgvGSMc.RowCount; i++)
+                {
+                    if (dgvGSMc.Rows[i].Cells[0].Value != null && dgvGSMc.Rows[i].Cells[0].Value.ToString() != "") { HKnum++; }
+                }
+                if (HKnum == 0)
+                {
+                    MessageBox.Show(LocRM.GetString("msg029"));
+                    ok = true;
+                }
+            }
+            if (!radioButton4.Checked)
+            {
+                if((radioButton1.Checked==false && (radioButton10.Checked || radioButton11.Checked || radioButton20.Checked)) ||
+                   (radioButton7.Checked==false && (radioButton16.Checked || radioButton17.Checked || radioButton23.Checked)))
+                {
+                    MessageBox.Show(LocRM.GetString("msg030"));
+                    ok = true;
+                }
+            }
+            if (!JeZasuvka && !radioButton6.Checked)
+            {
+                if ((radioButton1.Checked == false && (radioButton12.Checked || radioButton13.Checked || radioButton21.Checked)) ||
+                   (radioButton7.Checked == false && (radioButton14.Checked || radioButton15.Checked || radioButton22.Checked)))
+                {
+                    MessageBox.Show(LocRM.GetString("msg031"));
+                    ok = true;
+                }
+            }
+            return (!ok);
+        }
+
+        /// <summary>
+        /// Metoda naposílá jednu konstantu ve stejné datové sadě (o stejném IDčku), jehož číslo je v parametru. 
+        /// Metoda slouží k odesílání jedné konstanty. U odeslání konstanty je potřeba změnit bool konstanty .Zmena na false viz. timer1_Tick
+        /// </summary>
+        private void PosliData()
+        {
+            // Sends one frame per call, in this priority: the first constant with Zmena set
+            // (lowest index), then the detector mode frame, then name pages, then the learning
+            // query, then a deletion. The reply handler calls back in for the next one. When
+            // nothing is pending, the buttons are re-enabled.
+            if (serialPort1.IsOpen)
+            {
+                // The 200-byte buffer leaves room for at most 196 payload bytes after the 4-byte
+                // header.
+                byte[] TextNaPort = new byte[200];
+
+                Int32 Pozice = -1;
+                for (Int32 i = 0; Pozice < 0 && i < PocetKonstant; i++)
+                {
+                    if (Konstanty[i] != null && Konstanty[i].Zmena == true) { Pozice = i; }
+                }
+                if (Pozice >= 0) //Existuje-li ještě konstanta ke zmene
+                {
+                    string Typ = Konstanty[Pozice].Typ.Substring(0, 4);
+
+                    Int32 Velikost = 1;
+                    Int32 Pos = 4;
+                    switch (Typ)
+                    {
+                        case "INT ":
+                            // The digits after the 4-character type name give the size. INT1 sends
+                            // the whole value as one byte (0–255). INTn sends one decimal digit
+                            // per byte, padded with zeros on the left, so INT3 "15" goes out as 0,
+                            // 1, 5.
+                            Velikost = System.Convert.ToInt16(Konstanty[Pozice].Typ.Substring(4)); //INTn - číslo v n - Velikost konstanty
+                            if (Velikost == 1)
+                            {
+                                TextNaPort[Pos++] = System.Convert.ToByte(System.Convert.ToInt16(Konstanty[Pozice].Hodnota));
+                            }
+                            else
+                            {
+                                for (int i = 0; i < Velikost; i++)
+                                {
+                                    TextNaPort[Pos++] = System.Convert.ToByte(System.Convert.ToInt16(Konstanty[Pozice].Hodnota.PadLeft(Velikost, '0').Substring(i, 1)));
+                                }
+                            }
+                            break;
+                        case "DES ":
+                            // The whole part goes in the first byte, plus 128 when negative, and
+                            // the tenths go in the second. For example, -5,5 is sent as 133, 5.
+                            // Hodnota is parsed with the current culture, and the whole part's
+                            // magnitude must stay at or below 127.
+                            Velikost = 2;                                   //DES - desetinné číslo - vždy velikost 2 - ( 279 => 279,9)
+                            Single Cislo2 = System.Convert.ToSingle(Konstanty[Pozice].Hodnota);
+                            if (Cislo2 < 0)                                 //Převod do 2 bytů -127 až -0 > 64 až 127; +0 až +127 > 0 až 63
+                            {
+                                Cislo2 = 128 + Math.Abs(Cislo2);                        //Z -5,5 > 128+5,5, z +5,5 > 5,5
+                            }
+                            TextNaPort[Pos++] = System.Convert.ToByte(Math.Truncate(Cislo2));
+                            TextNaPort[Pos++] = System.Convert.ToByte((Cislo2 - Math.Truncate(Cislo2)) * 10);
+                            break;
+                        case "CAS ":                                        //CAS - čas - vždy velikost 3 - ( 19:05 => 19.05.00)
+                            Velikost = 3;
+                            // Turns seconds back into hours, minutes and seconds. For example,
+                            // 68700 becomes 19, 5, 0. An hour count above 255 makes Convert.ToByte
+                            // throw.
+                            TextNaPort[Pos++] = System.Convert.ToByte(System.Convert.ToInt64(Konstanty[Pozice].Hodnota.PadLeft(7, '0')) / 3600);
+                            TextNaPort[Pos++] = System.Convert.ToByte((System.Convert.ToInt64(Konstanty[Pozice].Hodnota.PadLeft(7, '0')) % 3600) / 60);
+                            TextNaPort[Pos++] = System.Convert.ToByte((System.Convert.ToInt64(Konstanty[Pozice].Hodnota.PadLeft(7, '0')) % 3600) % 60);
+                            break;
+                        case "CHAR":                                        //CHARn - textová konstanta - n - Velikost konstanty
+                            Velikost = System.Convert.ToInt16(Konstanty[Pozice].Typ.Substring(4));
+                            for (int i = 0; i < Velikost; i++)
+                            {
+                                // Padded with spaces to n characters, and only the first n are
+                                // sent. Each character must be below 256, or Convert.ToByte(char)
+                                // throws.
+                                TextNaPort[Pos++] = System.Convert.ToByte(System.Convert.ToChar(Konstanty[Pozice].Hodnota.PadRight(Velikost, ' ').Substring(i, 1)));
+                            }
+                            break;
+                        case "TEL ":
+                            Velikost = System.Convert.ToInt16(Konstanty[Pozice].Typ.Substring(4));
+                            for (int i = 0; i < Velikost; i++)
+                            {
+                                String TelefonnePismeno = Konstanty[Pozice].Hodnota.PadRight(Velikost, ' ').Substring(i, 1);
+                                if (TelefonnePismeno == " ")    //Mezera s chybou překládání (pokud je mezera na konci)
+                                {
+                                    TextNaPort[Pos++] = System.Convert.ToByte(' ');
+                                }
+                                else
+                                {
+                                    // A digit character is sent as its numeric value ("5" becomes
+                                    // 5). Any character other than a digit or space makes
+                                    // Convert.ToByte(string) throw.
+                                    TextNaPort[Pos++] = System.Convert.ToByte(TelefonnePismeno);
+                                }                                
+                            }
+                            break;
+                        default:
+                            break;
+                    }
+                    // Header: 0xFF, length = Pos - 1 = payload + 3, then the constant's Cislo
+                    // big-endian. For example, ID 285 is written as 0x01, 0x1D.
+                    TextNaPort[0] = System.Convert.ToByte(0xFF);  //Command
+                    TextNaPort[1] = System.Convert.ToByte(Pos - 1); //velikost komunikace(max 255 database & command)
+                    TextNaPort[2] = System.Convert.ToByte(Konstanty[Pozice].Cislo / 256);  //database ID/256  250        
+                    TextNaPort[3] = System.Convert.ToByte(Konstanty[Pozice].Cislo % 256);  //database ID%256 10
+
+                    Poslano = Konstanty[Pozice].Oznaceni + " (" + Konstanty[Pozice].Cislo.ToString() + ")";
+                    tslKomunikace.Text = LocRM.GetString("msg032") + " " + Poslano;
+                    // With PokracovatPriChybe set, the constant is marked done before sending, so
+                    // a lost reply cannot stall the queue. Otherwise Zmena is cleared only when
+                    // the acknowledgement arrives.
+                    if (PokracovatPriChybe) { Konstanty[Pozice].Zmena = false; }
+                    PosliNaPort(TextNaPort, Pos);
+                }
+                else if (NacistHK)
+                {
+                    Int32 PozIdx = 0;
+
+                    // While stopping learning, a 0xC5 request with ID 0 is sent. Otherwise the
+                    // mode byte goes to ID 285: 0x42 without detectors, 0x4B with detectors, and
+                    // 0xCB when learning is also on.
+                    if (VypniUceni)
+                    {
+                        TextNaPort[PozIdx++] = System.Convert.ToByte(0xFF);    //Command
+                        TextNaPort[PozIdx++] = System.Convert.ToByte(0xC5);    //Velikost komunikace
+                        TextNaPort[PozIdx++] = System.Convert.ToByte(0x00);    //Database ID/256  250        
+                        TextNaPort[PozIdx++] = System.Convert.ToByte(0x00);    //Database ID%256 10
+                    }
+                    else
+                    {
+                        byte hkData = 0x42;                         //odeslání ON/OFF resp. BEZDRÁTa/KABELU 
+                        if (pouzivatHK)
+                        {
+                            hkData = 0x4B;
+                            if (uceniHK)
+                            {
+                                hkData = (byte)(hkData | 0x80);
+                            }
+                        }
+
+                        TextNaPort[PozIdx++] = System.Convert.ToByte(0xFF);    //Command
+                        TextNaPort[PozIdx++] = System.Convert.ToByte(0x03);    //Velikost komunikace
+                        TextNaPort[PozIdx++] = System.Convert.ToByte(0x01);    //Database ID/256  250        
+                        TextNaPort[PozIdx++] = System.Convert.ToByte(0x1D);    //Database ID%256 10
+                        TextNaPort[PozIdx++] = hkData;
+                        // Overwrites the 0x03 written above with PozIdx - 1 = 4. This matches the
+                        // rule used for constants, where the length byte is payload + 3.
+                        TextNaPort[1] = System.Convert.ToByte(PozIdx - 1);
+
+                    }
+                    Poslano = "HK";
+                    tslKomunikace.Text = LocRM.GetString("msg032") + " " + Poslano;
+                    if (PokracovatPriChybe) { NacistHK = false; }
+                    PosliNaPort(TextNaPort, PozIdx);
+                }
+                else
+                {
+                    Int32 HK_num = -1;
+                    if (pouzivatHK)
+                    {
+                        for (Int32 i = 0; i < PocetHK && HK_num < 0; i++)
+                        {
+                            if (HK[i].ZmenaNazvu) { HK_num = i; }
+                        }
+                    }
+                    if (HK_num >= 0)
+                    {
+                        Int32 PozIdx = 0;
+                        TextNaPort[PozIdx++] = System.Convert.ToByte(0xFF);    //Command
+                        TextNaPort[PozIdx++] = System.Convert.ToByte(0x83);    //Velikost komunikace
+                        // The whole 16-name page holding the first pending entry is sent to ID 290
+                        // + page. 16 names × 8 bytes = 128 bytes, plus the 4-byte header, makes
+                        // 132, so the length byte is 131 = 0x83.
+                        TextNaPort[PozIdx++] = System.Convert.ToByte((290 + HK_num / 16) / 256);    //Database ID/256  250  
+                        TextNaPort[PozIdx++] = System.Convert.ToByte((290 + HK_num / 16) % 256);    //Database ID%256 10
+                        Int32 j = 0;
+                        String Text = "";
+
+                        for (Int32 i = 0; i < 16; i++)
+                        {
+                            // Reads every entry up to the end of the page, even past PocetHK, so
+                            // HK must hold entries through the last page and each Nazev must be
+                            // non-null. Only the first 8 characters of a name are sent.
+                            Text = HK[HK_num / 16 * 16 + i].Nazev.PadRight(8, ' ');
+                            j = 0;
+                            while (j < 8)
+                            {
+                                Char Pismeno = System.Convert.ToChar(Text.Substring(j, 1));
+                                TextNaPort[PozIdx++] = System.Convert.ToByte(Pismeno);
+                                j++;
+                            }
+                            if (PokracovatPriChybe) { HK[HK_num / 16 * 16 + i].ZmenaNazvu = false; }
+                        }
+                        Poslano = "nHK";
+                        tslKomunikace.Text = LocRM.GetString("msg032") + " " + Poslano;
+                        PosliNaPort(TextNaPort, PozIdx);
+                    }
+                    else if (NacistUceni)
+                    {
+                        Int32 PozIdx = 0;
+                        TextNaPort[PozIdx++] = System.Convert.ToByte(0xFF);    //Command
+                        TextNaPort[PozIdx++] = System.Convert.ToByte(0xC4);    //Velikost komunikace
+                        TextNaPort[PozIdx++] = System.Convert.ToByte(0x00);  //Database ID/256  250        
+                        TextNaPort[PozIdx++] = System.Convert.ToByte(0x00);  //Database ID%256 10
+                        Poslano = "uHK";
+                        tslKomunikace.Text = LocRM.GetString("msg032") + " " + Poslano;
+                        if (PokracovatPriChybe) { NacistUceni = false; }
+                        PosliNaPort(TextNaPort, PozIdx);
+                    }
+                    else if (CisloMazanehoHK != -1)
+                    {
+                        Int32 PozIdx = 0;
+                        TextNaPort[PozIdx++] = System.Convert.ToByte(0xFF);    //Command
+                        TextNaPort[PozIdx++] = System.Convert.ToByte(0xC3);    //Velikost komunikace
+                        // The device numbers detectors from 1.
+                        TextNaPort[PozIdx++] = System.Convert.ToByte((CisloMazanehoHK + 1) / 256);  //Database ID/256  250        
+                        TextNaPort[PozIdx++] = System.Convert.ToByte((CisloMazanehoHK + 1) % 256);  //Database ID%256 10
+                        Poslano = "mHK";
+                        tslKomunikace.Text = LocRM.GetString("msg032") + " " + Poslano;
+                        if (PokracovatPriChybe) { CisloMazanehoHK = -1; }
+                        PosliNaPort(TextNaPort, PozIdx);
+                    }
+                    else
+                        VypniTlacitka(false);
+                }
+            }
+        }
+    }
+}
