@@ -712,6 +712,95 @@ namespace GST2
             ZobrazitHK();
         }
 
+        /// <summary>
+        /// dgvHK lists HK[0] to HK[PocetHK-1]; the detector group's controls follow pouzivatHK.
+        /// </summary>
+        private void ZobrazitHK()
+        {
+            dgvHK.Rows.Clear();
+            for (int i = 0; i < PocetHK; i++)
+            {
+                dgvHK.Rows.Add(i + 1, HK[i].VyrobniCislo, HK[i].Nazev.Trim(), HK[i].Teplota.ToString("0.0"),
+                    LocRM.GetString(HK[i].Alarm ? "msgANO" : "msgNE"),
+                    LocRM.GetString(HK[i].ChybaBaterie ? "msgANO" : "msgNE") + " / " + LocRM.GetString(HK[i].ChybaTeploty ? "msgANO" : "msgNE"));
+            }
+            dgvHK.Enabled = pouzivatHK;
+            btNacistHK.Enabled = pouzivatHK;
+            btUcitHK.Enabled = pouzivatHK;
+            btSmazatHK.Enabled = pouzivatHK;
+            label112.Enabled = pouzivatHK;
+            konstTC9.Enabled = pouzivatHK;
+            label113.Enabled = pouzivatHK;
+            konstTCA.Enabled = pouzivatHK;
+        }
+
+        /// <summary>
+        /// A new name goes into HK[row].Nazev and marks ZmenaNazvu, so Odeslat sends its page.
+        /// The unit keeps 8 plain characters of it.
+        /// </summary>
+        private void dgvHK_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.ColumnIndex == Column6.Index)
+            {
+                object nazev = dgvHK.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                HK[e.RowIndex].Nazev = (nazev == null ? "" : VyhodDiakritiku(nazev.ToString()));
+                HK[e.RowIndex].ZmenaNazvu = true;
+            }
+        }
+
+        /// <summary>
+        /// The learning button's text says what a click does next.
+        /// </summary>
+        private void NastavUceni()
+        {
+            btUcitHK.Text = LocRM.GetString(uceniHK ? "msg069" : "msg068");
+        }
+
+        /// <summary>
+        /// The detectors and the settings of the inner tabs exist only on the wireless unit.
+        /// </summary>
+        private void NastavBezdratovouVerzi()
+        {
+            groupBox1.Enabled = BezdratovaVerze;
+            tabControl2.Enabled = BezdratovaVerze;
+        }
+
+        /// <summary>
+        /// Buttons off while an exchange with the unit runs, on after it.
+        /// </summary>
+        private void VypniTlacitka(bool vypnout)
+        {
+            btVyhledat.Enabled = !vypnout;
+            btNacistVse.Enabled = !vypnout;
+            btOdeslatVse.Enabled = !vypnout;
+            btOdeslat.Enabled = !vypnout;
+            btNacistStav.Enabled = !vypnout;
+            btNacistHK.Enabled = !vypnout && pouzivatHK;
+            btUcitHK.Enabled = !vypnout && pouzivatHK;
+            btSmazatHK.Enabled = !vypnout && pouzivatHK;
+        }
+
+        /// <summary>
+        /// The indicator label12 blinks on each frame: 1 red for a frame sent, 2 green for one
+        /// received, 0 back to normal; timer3 puts it back.
+        /// </summary>
+        private void NastavDiodu(int stav)
+        {
+            switch (stav)
+            {
+                case 1: label12.BackColor = System.Drawing.Color.Red; break;
+                case 2: label12.BackColor = System.Drawing.Color.Lime; break;
+                default: label12.BackColor = System.Drawing.Color.Empty; break;
+            }
+            timer3.Enabled = false;
+            timer3.Enabled = (stav != 0);
+        }
+
+        private void timer3_Tick(object sender, EventArgs e)
+        {
+            NastavDiodu(0);
+        }
+
         private void dgvGSMc_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             // EditedFormattedValue is the text as typed, before it is committed to Value.
@@ -1053,6 +1142,29 @@ namespace GST2
                     ZpetneVolaniZpracuj(text, true);
                 }
             }
+        }
+
+        /// <summary>
+        /// Mono's SerialPort never raises DataReceived, so under Mono a background thread polls
+        /// the port and hands waiting bytes to serialPort1_DataReceived. On .NET nothing changes.
+        /// </summary>
+        private void SpustCteniPortuMono()
+        {
+            if (Type.GetType("Mono.Runtime") == null) { return; }
+            Thread cteni = new Thread(delegate ()
+            {
+                while (true)
+                {
+                    try
+                    {
+                        if (serialPort1.IsOpen && serialPort1.BytesToRead > 0) { serialPort1_DataReceived(serialPort1, null); }
+                    }
+                    catch (Exception) { }
+                    Thread.Sleep(20);
+                }
+            });
+            cteni.IsBackground = true;
+            cteni.Start();
         }
 
         private void ZpetneVolaniZpracuj(byte[] text, bool dioda)

@@ -471,6 +471,213 @@ namespace GST2
             }
         }
 
+        /// <summary>
+        /// Sends the next request of a read, one per call, in this order: the firmware, whether the
+        /// unit is configured, each constant not read yet, the detector records (from the first one
+        /// when NactiPrvniHK is set), the pages of detector names while NacistNazvyHK is 0 or more,
+        /// the learning state. The reply handlers call back in for the next one; with nothing left
+        /// the buttons come back on.
+        /// </summary>
+        private void PosliZadost()
+        {
+            if (PoslatZadostFW) { PosliPrikaz(0x80, 0); return; }                    //Verze firmware
+            if (PoslatDotazNakonfigurovana) { PosliPrikaz(0x81, 0); return; }        //Je jednotka nakonfigurovaná?
+
+            for (Int32 i = 0; i < PocetKonstant; i++)
+            {
+                if (Konstanty[i] != null && !Konstanty[i].Nactena) { PosliPrikaz(0x82, Konstanty[i].Cislo); return; }
+            }
+
+            if (pouzivatHK)
+            {
+                if (NactiPrvniHK)
+                {
+                    // A read of the detectors ends with the learning state.
+                    NacistUceni = true;
+                    PosliPrikaz(0x84, 1);
+                    return;
+                }
+                for (Int32 i = 0; i < PocetHK; i++)
+                {
+                    if (!HK[i].Poslano) { PosliPrikaz(0x84, i + 1); return; }
+                }
+                if (NacistNazvyHK >= 0) { PosliPrikaz(0x85, 290 + NacistNazvyHK); return; }
+            }
+
+            if (NacistUceni) { PosliPrikaz(0xC4, 0); return; }
+
+            VypniTlacitka(false);
+            tslKomunikace.Text = LocRM.GetString("msg004");
+        }
+
+        /// <summary>
+        /// Sends a request [0xFF, command, ID/256, ID%256] in the frame list of the stand-in unit
+        /// (stubs/Jednotka/Jednotka.cs).
+        /// </summary>
+        private void PosliPrikaz(byte Prikaz, Int32 ID)
+        {
+            byte[] TextNaPort = new byte[4];
+            TextNaPort[0] = System.Convert.ToByte(0xFF);
+            TextNaPort[1] = Prikaz;
+            TextNaPort[2] = System.Convert.ToByte(ID / 256);
+            TextNaPort[3] = System.Convert.ToByte(ID % 256);
+            PosliNaPort(TextNaPort, 4);
+        }
+
+        /// <summary>
+        /// Writes a frame to the port; timer1 then waits for the reply and the buttons stay off
+        /// until it comes.
+        /// </summary>
+        private void PosliNaPort(byte[] TextNaPort, Int32 Delka)
+        {
+            serialPort1.Write(TextNaPort, 0, Delka);
+            NastavDiodu(1);
+            VypniTlacitka(true);
+            timer1.Enabled = false;
+            timer1.Enabled = true;
+        }
+
+        /// <summary>
+        /// Clears everything a read still has to ask for.
+        /// </summary>
+        private void NeposilejNic()
+        {
+            PoslatZadostFW = false;
+            PoslatDotazNakonfigurovana = false;
+            NactiPrvniHK = false;
+            NacistNazvyHK = -1;
+            NacistUceni = false;
+            for (Int32 i = 0; i < PocetKonstant; i++)
+            {
+                if (Konstanty[i] != null) { Konstanty[i].Nactena = true; }
+            }
+            for (Int32 i = 0; i < PocetHK; i++)
+            {
+                HK[i].Poslano = true;
+            }
+        }
+
+        /// <summary>
+        /// Looks for the unit: the FTDI cable's port first, then the ports konstPort lists, one
+        /// after another. Each gets the firmware request; the firmware reply ends the search and
+        /// timer1 moves on to the next port when none comes.
+        /// </summary>
+        private void VyhledejPort()
+        {
+            HledaniPortu = true;
+            NaselPort = false;
+            PoradiHledanehoPortu = -1;
+            if (ftinit())
+            {
+                konstPort.Text = nazevPortuFTDI;
+                OtevriPort();
+                if (serialPort1.IsOpen)
+                {
+                    PosliPrikaz(0x80, 0);
+                    return;
+                }
+            }
+            HledejDalsiPort();
+        }
+
+        private void HledejDalsiPort()
+        {
+            while (HledaniPortu)
+            {
+                PoradiHledanehoPortu++;
+                if (PoradiHledanehoPortu >= konstPort.Items.Count)
+                {
+                    HledaniPortu = false;
+                    VypniTlacitka(false);
+                    tslKomunikace.Text = LocRM.GetString("msg036");
+                    return;
+                }
+                konstPort.Text = konstPort.Items[PoradiHledanehoPortu].ToString();
+                // A port that does not open is passed over at once.
+                OtevriPort();
+                if (serialPort1.IsOpen)
+                {
+                    PosliPrikaz(0x80, 0);
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// No reply came in time: the search goes on with the next port, anything else stops.
+        /// </summary>
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            timer1.Enabled = false;
+            if (HledaniPortu)
+            {
+                HledejDalsiPort();
+                return;
+            }
+            ZjistujeZdaJePripojen = false;
+            NeposilejNic();
+            VypniTlacitka(false);
+            tslKomunikace.Text = LocRM.GetString("msg034");
+        }
+
+        /// <summary>
+        /// Repeats the state query each minute once the state has been read.
+        /// </summary>
+        private void timer2_Tick(object sender, EventArgs e)
+        {
+            if (!timer1.Enabled) { btNacistStav_Click(sender, e); }
+        }
+
+        /// <summary>
+        /// The connection check at start: with a port known, the firmware request, never while
+        /// another exchange runs. The firmware reply stops timer4.
+        /// </summary>
+        private void timer4_Tick(object sender, EventArgs e)
+        {
+            if (konstPort.Text.Length == 0)
+            {
+                timer4.Enabled = false;
+                return;
+            }
+            if (timer1.Enabled || HledaniPortu) { return; }
+            OtevriPort();
+            if (serialPort1.IsOpen)
+            {
+                ZjistujeZdaJePripojen = true;
+                PosliPrikaz(0x80, 0);
+            }
+        }
+
+        /// <summary>
+        /// Learning on sends the detector mode frame with the learning bit (NacistHK, ZapniUceni);
+        /// learning off sends the stop request (VypniUceni).
+        /// </summary>
+        private void btUcitHK_Click(object sender, EventArgs e)
+        {
+            OtevriPort();
+            if (serialPort1.IsOpen)
+            {
+                uceniHK = !uceniHK;
+                ZapniUceni = uceniHK;
+                VypniUceni = !uceniHK;
+                NacistHK = true;
+                PosliData();
+            }
+            else { MessageBox.Show(LocRM.GetString("msg002")); }
+        }
+
+        private void btSmazatHK_Click(object sender, EventArgs e)
+        {
+            if (dgvHK.CurrentRow == null) { return; }
+            OtevriPort();
+            if (serialPort1.IsOpen)
+            {
+                CisloMazanehoHK = dgvHK.CurrentRow.Index;
+                PosliData();
+            }
+            else { MessageBox.Show(LocRM.GetString("msg002")); }
+        }
+
         private void NactiSerioveCislo(byte[] text)
         {                     
         }

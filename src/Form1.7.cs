@@ -34,11 +34,11 @@ namespace GST2
 
         // Adresář pro uložení nastavení
 
-        // Vrací: nadřazený adresář UserAppDataPath se zakončovacím "\"
+        // Vrací: nadřazený adresář UserAppDataPath se zakončovacím oddělovačem adresářů
 
         //////////////////////////////////////////////////
 
-		public static string CestaNastaveni = Application.UserAppDataPath.Substring(0, Application.UserAppDataPath.LastIndexOf('\\')) + '\\';
+		public static string CestaNastaveni = Application.UserAppDataPath.Substring(0, Application.UserAppDataPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar)) + System.IO.Path.DirectorySeparatorChar;
 
         #endregion
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using FTD2XX_NET;
@@ -7,6 +8,149 @@ namespace GST2
 {
 	public partial class Form1 : Form
 	{
+		// Konstanty holds every constant InicializaceKonstant creates; HK holds whole 16-name
+		// pages of detectors and one spare entry past the last; PopisyTelefonu[i] describes
+		// phone GC(i), so slot 0 is unused.
+		private Konstanta[] Konstanty = new Konstanta[PocetKonstant];
+		private HlasicKoure[] HK = new HlasicKoure[128];
+		private int PocetHK = 0;
+		private string[] PopisyTelefonu = new string[151];
+		// What is still to be asked of the unit (PosliZadost) or sent to it (PosliData).
+		private bool PoslatZadostFW = false;
+		private bool PoslatDotazNakonfigurovana = false;
+		private bool NactiPrvniHK = false;
+		private int NacistNazvyHK = -1;
+		private bool NacistUceni = false;
+		private bool NacistHK = false;
+		private bool ZapniUceni = false;
+		private bool VypniUceni = false;
+		private int CisloMazanehoHK = -1;
+		private string Poslano = "";
+		private int PoradiPosilaneKonstanty = 0;
+		private int PocetPosilanychKonstant = 0;
+		// The state of the link and of the unit.
+		private bool HledaniPortu = false;
+		private int PoradiHledanehoPortu = -1;
+		private bool NaselPort = false;
+		private bool ZjistujeZdaJePripojen = false;
+		private bool BezdratovaVerze = false;
+		private bool JeViceTelefonu = true;
+		private bool pouzivatHK = false;
+		private bool uceniHK = false;
+		private bool Inicializace = false;
+		private FTDI myFtdiDevice = new FTDI();
+		private string nazevPortuFTDI = "";
+		// The place of the printed report across its pages.
+		private Font printFont;
+		private float radek;
+		private bool tiskHlavicky = true;
+		private int tistenyTelefon = 0;
+//--------------------------------------------------------------------------------
+		public Form1()
+		{
+			InitializeComponent();
+			InicializaceKonstant();
+			for(int i = 0; i < HK.Length; i++)
+			{
+				HK[i] = new HlasicKoure();
+			}
+			for(int i = 0; i < PopisyTelefonu.Length; i++)
+			{
+				PopisyTelefonu[i] = "";
+			}
+		}
+//--------------------------------------------------------------------------------
+		private void Form1_Load(object sender, EventArgs e)
+		{
+			// Reads back what UlozNastaveni wrote on the last close: the port, the firmware text,
+			// the HK1/HK2 flags, the detector lines, then one line per constant, its designation
+			// followed by its value.
+			string cesta = CestaNastaveni + Prejmenuj("GST2.set");
+			if(File.Exists(cesta))
+			{
+				string[] radky = File.ReadAllLines(cesta);
+				if(radky.Length > 0)
+				{
+					konstPort.Text = radky[0];
+				}
+				for(int r = 1; r < radky.Length; r++)
+				{
+					string l = radky[r];
+					if(l.StartsWith("FMW"))
+					{
+						verzeFW.Text = l.Substring(3);
+					}
+					else if(l.StartsWith("HK1"))
+					{
+						pouzivatHK = (l.Substring(3) == System.Convert.ToString(true));
+					}
+					else if(l.StartsWith("HK2"))
+					{
+						uceniHK = (l.Substring(3) == System.Convert.ToString(true));
+					}
+					else if(l.StartsWith("HK0"))
+					{
+						HK[PocetHK].Poradi = System.Convert.ToInt32(l.Substring(3, 3).Trim());
+						HK[PocetHK].Nazev = l.Substring(6, 8);
+						HK[PocetHK].VyrobniCislo = System.Convert.ToInt32(l.Substring(14).Trim());
+						PocetHK++;
+					}
+					else
+					{
+						// No designation is the beginning of another, so the first one the line
+						// starts with is its own. A GC line holds the phone description from
+						// column 20.
+						for(int i = 0; i < PocetKonstant; i++)
+						{
+							string oznaceni = Konstanty[i].Oznaceni;
+							if(l.StartsWith(oznaceni))
+							{
+								if(oznaceni.StartsWith("GC"))
+								{
+									Konstanty[i].Hodnota = l.Substring(oznaceni.Length, Math.Min(l.Length, 20) - oznaceni.Length).TrimEnd();
+									if(l.Length > 20)
+									{
+										PopisyTelefonu[System.Convert.ToInt16(oznaceni.Substring(2, 3))] = l.Substring(20);
+									}
+								}
+								else
+								{
+									Konstanty[i].Hodnota = l.Substring(oznaceni.Length);
+								}
+								break;
+							}
+						}
+					}
+				}
+			}
+			NeposilejNic();
+			Inicializace = true;
+			KonstantyNaForm();
+			NastavGSMc();
+			Inicializace = false;
+			ZobrazitHK();
+			NastavUceni();
+			NastavBezdratovouVerzi();
+			ZmenaJazyka();
+			SpustCteniPortuMono();
+		}
+//--------------------------------------------------------------------------------
+		/// <summary>
+		/// Gives the name of the program's files and texts. Only the socket variant (JeZasuvka)
+		/// would carry another name and none is defined, so the text is returned as it is.
+		/// </summary>
+		public string Prejmenuj(string text)
+		{
+			return text;
+		}
+//--------------------------------------------------------------------------------
+		/// <summary>
+		/// The same for the texts of the status bar.
+		/// </summary>
+		public string Prejmenuj2(string text)
+		{
+			return Prejmenuj(text);
+		}
 //--------------------------------------------------------------------------------
 		public void UlozNastaveni()
 		{

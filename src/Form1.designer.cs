@@ -6,6 +6,812 @@ namespace GST2
 {
     public partial class Form1
     {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
+            this.label79 = new System.Windows.Forms.Label();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.panel5 = new System.Windows.Forms.Panel();
+            this.label71 = new System.Windows.Forms.Label();
+            this.label70 = new System.Windows.Forms.Label();
+            this.label69 = new System.Windows.Forms.Label();
+            this.label68 = new System.Windows.Forms.Label();
+            this.label67 = new System.Windows.Forms.Label();
+            this.label66 = new System.Windows.Forms.Label();
+            this.label65 = new System.Windows.Forms.Label();
+            this.label64 = new System.Windows.Forms.Label();
+            this.label63 = new System.Windows.Forms.Label();
+            this.konstGSMa8 = new System.Windows.Forms.MaskedTextBox();
+            this.konstGSMa1 = new System.Windows.Forms.MaskedTextBox();
+            this.konstGSMa7 = new System.Windows.Forms.MaskedTextBox();
+            this.konstGSMa3 = new System.Windows.Forms.MaskedTextBox();
+            this.konstGSMa6 = new System.Windows.Forms.MaskedTextBox();
+            this.konstGSMa4 = new System.Windows.Forms.MaskedTextBox();
+            this.konstGSMa2 = new System.Windows.Forms.MaskedTextBox();
+            this.konstGSMa5 = new System.Windows.Forms.MaskedTextBox();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
+            this.panel18 = new System.Windows.Forms.Panel();
+            this.panel9 = new System.Windows.Forms.Panel();
+            this.panel19 = new System.Windows.Forms.Panel();
+            this.panel23 = new System.Windows.Forms.Panel();
+            this.radioButton7 = new System.Windows.Forms.RadioButton();
+            this.radioButton8 = new System.Windows.Forms.RadioButton();
+            this.label102 = new System.Windows.Forms.Label();
+            this.label109 = new System.Windows.Forms.Label();
+            this.panel34 = new System.Windows.Forms.Panel();
+            this.label94 = new System.Windows.Forms.Label();
+            this.label95 = new System.Windows.Forms.Label();
+            this.label96 = new System.Windows.Forms.Label();
+            this.panel20 = new System.Windows.Forms.Panel();
+            this.panel21 = new System.Windows.Forms.Panel();
+            this.panel22 = new System.Windows.Forms.Panel();
+            this.radioButton42 = new System.Windows.Forms.RadioButton();
+            this.radioButton43 = new System.Windows.Forms.RadioButton();
+            this.radioButton44 = new System.Windows.Forms.RadioButton();
+            this.radioButton45 = new System.Windows.Forms.RadioButton();
+            this.radioButton46 = new System.Windows.Forms.RadioButton();
+            this.cbTrvale2 = new System.Windows.Forms.CheckBox();
+            this.radioButton36 = new System.Windows.Forms.RadioButton();
+            this.radioButton35 = new System.Windows.Forms.RadioButton();
+            this.konstT2b = new System.Windows.Forms.DateTimePicker();
+            this.konst012 = new System.Windows.Forms.TextBox();
+            this.radioButton34 = new System.Windows.Forms.RadioButton();
+            this.label15 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.radioButton33 = new System.Windows.Forms.RadioButton();
+            this.label18 = new System.Windows.Forms.Label();
+            this.label99 = new System.Windows.Forms.Label();
+            this.konst011 = new System.Windows.Forms.TextBox();
+            this.radioButton32 = new System.Windows.Forms.RadioButton();
+            this.label16 = new System.Windows.Forms.Label();
+            this.label98 = new System.Windows.Forms.Label();
+            this.konst013 = new System.Windows.Forms.TextBox();
+            this.label97 = new System.Windows.Forms.Label();
+            this.radioButton24 = new System.Windows.Forms.RadioButton();
+            this.radioButton22 = new System.Windows.Forms.RadioButton();
+            this.radioButton23 = new System.Windows.Forms.RadioButton();
+            this.radioButton18 = new System.Windows.Forms.RadioButton();
+            this.radioButton17 = new System.Windows.Forms.RadioButton();
+            this.radioButton15 = new System.Windows.Forms.RadioButton();
+            this.radioButton16 = new System.Windows.Forms.RadioButton();
+            this.radioButton14 = new System.Windows.Forms.RadioButton();
+            this.konstT03 = new System.Windows.Forms.DateTimePicker();
+            this.label45 = new System.Windows.Forms.Label();
+            this.konstT2a = new System.Windows.Forms.DateTimePicker();
+            this.label3 = new System.Windows.Forms.Label();
+            this.panel14 = new System.Windows.Forms.Panel();
+            this.panel13 = new System.Windows.Forms.Panel();
+            this.radioButton1 = new System.Windows.Forms.RadioButton();
+            this.radioButton2 = new System.Windows.Forms.RadioButton();
+            this.label90 = new System.Windows.Forms.Label();
+            this.label108 = new System.Windows.Forms.Label();
+            this.panel33 = new System.Windows.Forms.Panel();
+            this.label93 = new System.Windows.Forms.Label();
+            this.label92 = new System.Windows.Forms.Label();
+            this.label91 = new System.Windows.Forms.Label();
+            this.panel17 = new System.Windows.Forms.Panel();
+            this.panel16 = new System.Windows.Forms.Panel();
+            this.panel15 = new System.Windows.Forms.Panel();
+            this.radioButton37 = new System.Windows.Forms.RadioButton();
+            this.radioButton38 = new System.Windows.Forms.RadioButton();
+            this.radioButton39 = new System.Windows.Forms.RadioButton();
+            this.radioButton40 = new System.Windows.Forms.RadioButton();
+            this.radioButton41 = new System.Windows.Forms.RadioButton();
+            this.cbTrvale1 = new System.Windows.Forms.CheckBox();
+            this.radioButton31 = new System.Windows.Forms.RadioButton();
+            this.radioButton30 = new System.Windows.Forms.RadioButton();
+            this.konst008 = new System.Windows.Forms.TextBox();
+            this.radioButton29 = new System.Windows.Forms.RadioButton();
+            this.label2 = new System.Windows.Forms.Label();
+            this.radioButton28 = new System.Windows.Forms.RadioButton();
+            this.label13 = new System.Windows.Forms.Label();
+            this.radioButton27 = new System.Windows.Forms.RadioButton();
+            this.label17 = new System.Windows.Forms.Label();
+            this.label14 = new System.Windows.Forms.Label();
+            this.konstT1b = new System.Windows.Forms.DateTimePicker();
+            this.konst010 = new System.Windows.Forms.TextBox();
+            this.konst009 = new System.Windows.Forms.TextBox();
+            this.radioButton19 = new System.Windows.Forms.RadioButton();
+            this.radioButton21 = new System.Windows.Forms.RadioButton();
+            this.radioButton20 = new System.Windows.Forms.RadioButton();
+            this.radioButton9 = new System.Windows.Forms.RadioButton();
+            this.radioButton10 = new System.Windows.Forms.RadioButton();
+            this.radioButton12 = new System.Windows.Forms.RadioButton();
+            this.radioButton13 = new System.Windows.Forms.RadioButton();
+            this.radioButton11 = new System.Windows.Forms.RadioButton();
+            this.konstT1a = new System.Windows.Forms.DateTimePicker();
+            this.label1 = new System.Windows.Forms.Label();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.panel10 = new System.Windows.Forms.Panel();
+            this.panel7 = new System.Windows.Forms.Panel();
+            this.pictureBox5 = new System.Windows.Forms.PictureBox();
+            this.pictureBox3 = new System.Windows.Forms.PictureBox();
+            this.p2t = new System.Windows.Forms.Panel();
+            this.label55 = new System.Windows.Forms.Label();
+            this.p2d = new System.Windows.Forms.Panel();
+            this.radioButton5 = new System.Windows.Forms.RadioButton();
+            this.radioButton6 = new System.Windows.Forms.RadioButton();
+            this.konstTC7b = new System.Windows.Forms.MaskedTextBox();
+            this.label106 = new System.Windows.Forms.Label();
+            this.konstTC5b = new System.Windows.Forms.MaskedTextBox();
+            this.label107 = new System.Windows.Forms.Label();
+            this.konst021 = new System.Windows.Forms.TextBox();
+            this.label103 = new System.Windows.Forms.Label();
+            this.label11 = new System.Windows.Forms.Label();
+            this.konstTE6 = new System.Windows.Forms.NumericUpDown();
+            this.label21 = new System.Windows.Forms.Label();
+            this.konst019 = new System.Windows.Forms.TextBox();
+            this.label43 = new System.Windows.Forms.Label();
+            this.konst018 = new System.Windows.Forms.TextBox();
+            this.label44 = new System.Windows.Forms.Label();
+            this.label40 = new System.Windows.Forms.Label();
+            this.konstTE4 = new System.Windows.Forms.NumericUpDown();
+            this.label41 = new System.Windows.Forms.Label();
+            this.label42 = new System.Windows.Forms.Label();
+            this.label20 = new System.Windows.Forms.Label();
+            this.konstTE2 = new System.Windows.Forms.NumericUpDown();
+            this.konst007 = new System.Windows.Forms.TextBox();
+            this.label22 = new System.Windows.Forms.Label();
+            this.konst006 = new System.Windows.Forms.TextBox();
+            this.label24 = new System.Windows.Forms.Label();
+            this.konstTC8 = new System.Windows.Forms.MaskedTextBox();
+            this.label29 = new System.Windows.Forms.Label();
+            this.konstTC7 = new System.Windows.Forms.MaskedTextBox();
+            this.label30 = new System.Windows.Forms.Label();
+            this.konstTC6 = new System.Windows.Forms.MaskedTextBox();
+            this.label31 = new System.Windows.Forms.Label();
+            this.konstTC5 = new System.Windows.Forms.MaskedTextBox();
+            this.label32 = new System.Windows.Forms.Label();
+            this.konst005 = new System.Windows.Forms.TextBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.konst004 = new System.Windows.Forms.TextBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.pictureBox4 = new System.Windows.Forms.PictureBox();
+            this.p1t = new System.Windows.Forms.Panel();
+            this.p1d = new System.Windows.Forms.Panel();
+            this.label54 = new System.Windows.Forms.Label();
+            this.radioButton4 = new System.Windows.Forms.RadioButton();
+            this.radioButton3 = new System.Windows.Forms.RadioButton();
+            this.konstTC3b = new System.Windows.Forms.MaskedTextBox();
+            this.label105 = new System.Windows.Forms.Label();
+            this.konstTC1b = new System.Windows.Forms.MaskedTextBox();
+            this.label104 = new System.Windows.Forms.Label();
+            this.konst020 = new System.Windows.Forms.TextBox();
+            this.label101 = new System.Windows.Forms.Label();
+            this.konst017 = new System.Windows.Forms.TextBox();
+            this.konst016 = new System.Windows.Forms.TextBox();
+            this.label38 = new System.Windows.Forms.Label();
+            this.label39 = new System.Windows.Forms.Label();
+            this.konst003 = new System.Windows.Forms.TextBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.konst002 = new System.Windows.Forms.TextBox();
+            this.label10 = new System.Windows.Forms.Label();
+            this.konstTE1 = new System.Windows.Forms.NumericUpDown();
+            this.label19 = new System.Windows.Forms.Label();
+            this.label36 = new System.Windows.Forms.Label();
+            this.label37 = new System.Windows.Forms.Label();
+            this.label47 = new System.Windows.Forms.Label();
+            this.label48 = new System.Windows.Forms.Label();
+            this.label35 = new System.Windows.Forms.Label();
+            this.konstTE3 = new System.Windows.Forms.NumericUpDown();
+            this.konstTE5 = new System.Windows.Forms.NumericUpDown();
+            this.panel11 = new System.Windows.Forms.Panel();
+            this.konstTC4 = new System.Windows.Forms.MaskedTextBox();
+            this.label28 = new System.Windows.Forms.Label();
+            this.konstTC3 = new System.Windows.Forms.MaskedTextBox();
+            this.label27 = new System.Windows.Forms.Label();
+            this.konstTC2 = new System.Windows.Forms.MaskedTextBox();
+            this.label26 = new System.Windows.Forms.Label();
+            this.konstTC1 = new System.Windows.Forms.MaskedTextBox();
+            this.label25 = new System.Windows.Forms.Label();
+            this.konst001 = new System.Windows.Forms.TextBox();
+            this.label8 = new System.Windows.Forms.Label();
+            this.konst000 = new System.Windows.Forms.TextBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label56 = new System.Windows.Forms.Label();
+            this.panel12 = new System.Windows.Forms.Panel();
+            this.radioButton25 = new System.Windows.Forms.RadioButton();
+            this.radioButton26 = new System.Windows.Forms.RadioButton();
+            this.maskedTextBox1 = new System.Windows.Forms.MaskedTextBox();
+            this.label57 = new System.Windows.Forms.Label();
+            this.maskedTextBox2 = new System.Windows.Forms.MaskedTextBox();
+            this.label58 = new System.Windows.Forms.Label();
+            this.maskedTextBox3 = new System.Windows.Forms.MaskedTextBox();
+            this.label59 = new System.Windows.Forms.Label();
+            this.maskedTextBox4 = new System.Windows.Forms.MaskedTextBox();
+            this.label60 = new System.Windows.Forms.Label();
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.label61 = new System.Windows.Forms.Label();
+            this.textBox2 = new System.Windows.Forms.TextBox();
+            this.label62 = new System.Windows.Forms.Label();
+            this.tabPage4 = new System.Windows.Forms.TabPage();
+            this.lPopis13 = new System.Windows.Forms.Label();
+            this.lPopis14 = new System.Windows.Forms.Label();
+            this.lPopis15 = new System.Windows.Forms.Label();
+            this.lPopis8 = new System.Windows.Forms.Label();
+            this.lPopis9 = new System.Windows.Forms.Label();
+            this.lPopis10 = new System.Windows.Forms.Label();
+            this.lPopis11 = new System.Windows.Forms.Label();
+            this.lPopis12 = new System.Windows.Forms.Label();
+            this.lPopis4 = new System.Windows.Forms.Label();
+            this.lPopis5 = new System.Windows.Forms.Label();
+            this.lPopis6 = new System.Windows.Forms.Label();
+            this.lPopis7 = new System.Windows.Forms.Label();
+            this.lPopis3 = new System.Windows.Forms.Label();
+            this.lPopis2 = new System.Windows.Forms.Label();
+            this.lPopis1 = new System.Windows.Forms.Label();
+            this.panel35 = new System.Windows.Forms.Panel();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.panel32 = new System.Windows.Forms.Panel();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.verzeFW = new System.Windows.Forms.Label();
+            this.label110 = new System.Windows.Forms.Label();
+            this.label100 = new System.Windows.Forms.Label();
+            this.konstJazyk = new System.Windows.Forms.ComboBox();
+            this.panel28 = new System.Windows.Forms.Panel();
+            this.panel26 = new System.Windows.Forms.Panel();
+            this.panel27 = new System.Windows.Forms.Panel();
+            this.panel24 = new System.Windows.Forms.Panel();
+            this.panel29 = new System.Windows.Forms.Panel();
+            this.panel31 = new System.Windows.Forms.Panel();
+            this.panel30 = new System.Windows.Forms.Panel();
+            this.panel25 = new System.Windows.Forms.Panel();
+            this.btNacistStav = new System.Windows.Forms.Button();
+            this.label12 = new System.Windows.Forms.Label();
+            this.lVystup2 = new System.Windows.Forms.Label();
+            this.label51 = new System.Windows.Forms.Label();
+            this.label50 = new System.Windows.Forms.Label();
+            this.label49 = new System.Windows.Forms.Label();
+            this.lVystup1 = new System.Windows.Forms.Label();
+            this.lVstup1 = new System.Windows.Forms.Label();
+            this.lVstup2 = new System.Windows.Forms.Label();
+            this.label46 = new System.Windows.Forms.Label();
+            this.konstPINkod = new System.Windows.Forms.TextBox();
+            this.label23 = new System.Windows.Forms.Label();
+            this.btVyhledat = new System.Windows.Forms.Button();
+            this.label53 = new System.Windows.Forms.Label();
+            this.konstPort = new System.Windows.Forms.ComboBox();
+            this.cbNapajeni = new System.Windows.Forms.CheckBox();
+            this.label52 = new System.Windows.Forms.Label();
+            this.label33 = new System.Windows.Forms.Label();
+            this.konst014 = new System.Windows.Forms.TextBox();
+            this.konst015 = new System.Windows.Forms.TextBox();
+            this.label34 = new System.Windows.Forms.Label();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabPage5 = new System.Windows.Forms.TabPage();
+            this.tabPage3 = new System.Windows.Forms.TabPage();
+            this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.tabPage6 = new System.Windows.Forms.TabPage();
+            this.tabPage7 = new System.Windows.Forms.TabPage();
+            this.tabPage8 = new System.Windows.Forms.TabPage();
+            this.tabPage9 = new System.Windows.Forms.TabPage();
+            this.konstGSMd2 = new System.Windows.Forms.MaskedTextBox();
+            this.konstGSMd1 = new System.Windows.Forms.MaskedTextBox();
+            this.label130 = new System.Windows.Forms.Label();
+            this.label131 = new System.Windows.Forms.Label();
+            this.cbPro1b = new System.Windows.Forms.CheckBox();
+            this.cbPro1a = new System.Windows.Forms.CheckBox();
+            this.konst023 = new System.Windows.Forms.TextBox();
+            this.label124 = new System.Windows.Forms.Label();
+            this.konst022 = new System.Windows.Forms.TextBox();
+            this.label123 = new System.Windows.Forms.Label();
+            this.label114 = new System.Windows.Forms.Label();
+            this.label115 = new System.Windows.Forms.Label();
+            this.konstTE7 = new System.Windows.Forms.NumericUpDown();
+            this.dataGridView1 = new System.Windows.Forms.DataGridView();
+            this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.label118 = new System.Windows.Forms.Label();
+            this.label111 = new System.Windows.Forms.Label();
+            this.konstGSMd2b = new System.Windows.Forms.MaskedTextBox();
+            this.label128 = new System.Windows.Forms.Label();
+            this.konstGSMd1b = new System.Windows.Forms.MaskedTextBox();
+            this.label129 = new System.Windows.Forms.Label();
+            this.cbPro2b = new System.Windows.Forms.CheckBox();
+            this.cbPro2a = new System.Windows.Forms.CheckBox();
+            this.konst024 = new System.Windows.Forms.TextBox();
+            this.label122 = new System.Windows.Forms.Label();
+            this.konstT3b = new System.Windows.Forms.DateTimePicker();
+            this.label121 = new System.Windows.Forms.Label();
+            this.label120 = new System.Windows.Forms.Label();
+            this.label117 = new System.Windows.Forms.Label();
+            this.konstCKP = new System.Windows.Forms.NumericUpDown();
+            this.konstT3a = new System.Windows.Forms.DateTimePicker();
+            this.label116 = new System.Windows.Forms.Label();
+            this.dataGridView2 = new System.Windows.Forms.DataGridView();
+            this.dataGridViewTextBoxColumn7 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn8 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn9 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn11 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn12 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.label119 = new System.Windows.Forms.Label();
+            this.konstT3bb = new System.Windows.Forms.DateTimePicker();
+            this.label125 = new System.Windows.Forms.Label();
+            this.dataGridView3 = new System.Windows.Forms.DataGridView();
+            this.dataGridViewTextBoxColumn13 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn14 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn15 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn17 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn18 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column7 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column8 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column9 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column10 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.konstGSMd2c = new System.Windows.Forms.MaskedTextBox();
+            this.label126 = new System.Windows.Forms.Label();
+            this.konstGSMd1c = new System.Windows.Forms.MaskedTextBox();
+            this.label127 = new System.Windows.Forms.Label();
+            this.cbPro3b = new System.Windows.Forms.CheckBox();
+            this.cbPro3a = new System.Windows.Forms.CheckBox();
+            this.dataGridView4 = new System.Windows.Forms.DataGridView();
+            this.dataGridViewTextBoxColumn19 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn20 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn21 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn24 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn23 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.btUcitHK = new System.Windows.Forms.Button();
+            this.btSmazatHK = new System.Windows.Forms.Button();
+            this.btNacistHK = new System.Windows.Forms.Button();
+            this.konstTCA = new System.Windows.Forms.MaskedTextBox();
+            this.label113 = new System.Windows.Forms.Label();
+            this.konstTC9 = new System.Windows.Forms.MaskedTextBox();
+            this.label112 = new System.Windows.Forms.Label();
+            this.dgvHK = new System.Windows.Forms.DataGridView();
+            this.cbPouzivatHK = new System.Windows.Forms.CheckBox();
+            this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.btNacistVse = new System.Windows.Forms.Button();
+            this.timer2 = new System.Windows.Forms.Timer(this.components);
+            this.printPreviewDialog1 = new System.Windows.Forms.PrintPreviewDialog();
+            this.fbVyberAdresar = new System.Windows.Forms.FolderBrowserDialog();
+            this.printDialog1 = new System.Windows.Forms.PrintDialog();
+            this.timer3 = new System.Windows.Forms.Timer(this.components);
+            this.timer4 = new System.Windows.Forms.Timer(this.components);
+            this.btOdeslatVse = new System.Windows.Forms.Button();
+            this.btOdeslat = new System.Windows.Forms.Button();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.panel8 = new System.Windows.Forms.Panel();
+            this.dgvGSMc = new System.Windows.Forms.DataGridView();
+            this.panel6 = new System.Windows.Forms.Panel();
+            this.náhledTiskuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.oAplikaciToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.tslKomunikace = new System.Windows.Forms.ToolStripStatusLabel();
+            this.dataGridViewTextBoxColumn10 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn16 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.konstGSMb1 = new System.Windows.Forms.MaskedTextBox();
+            this.konstGSMb2 = new System.Windows.Forms.MaskedTextBox();
+            this.konstGSMb3 = new System.Windows.Forms.MaskedTextBox();
+            this.konstGSMb4 = new System.Windows.Forms.MaskedTextBox();
+            this.konstGSMb5 = new System.Windows.Forms.MaskedTextBox();
+            this.konstGSMb6 = new System.Windows.Forms.MaskedTextBox();
+            this.konstGSMb7 = new System.Windows.Forms.MaskedTextBox();
+            this.konstGSMb8 = new System.Windows.Forms.MaskedTextBox();
+            this.konstGSMc1 = new System.Windows.Forms.MaskedTextBox();
+            this.label80 = new System.Windows.Forms.Label();
+            this.label81 = new System.Windows.Forms.Label();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.serialPort1 = new System.IO.Ports.SerialPort(this.components);
+            this.statusStrip1.SuspendLayout();
+            this.menuStrip1.SuspendLayout();
+            this.tabPage3.SuspendLayout();
+            this.panel8.SuspendLayout();
+            this.panel6.SuspendLayout();
+            this.panel5.SuspendLayout();
+            this.tabPage2.SuspendLayout();
+            this.panel18.SuspendLayout();
+            this.panel19.SuspendLayout();
+            this.panel34.SuspendLayout();
+            this.panel20.SuspendLayout();
+            this.panel21.SuspendLayout();
+            this.panel22.SuspendLayout();
+            this.panel23.SuspendLayout();
+            this.panel9.SuspendLayout();
+            this.panel14.SuspendLayout();
+            this.panel33.SuspendLayout();
+            this.panel17.SuspendLayout();
+            this.panel16.SuspendLayout();
+            this.panel15.SuspendLayout();
+            this.panel13.SuspendLayout();
+            this.tabPage1.SuspendLayout();
+            this.panel10.SuspendLayout();
+            this.p2t.SuspendLayout();
+            this.p2d.SuspendLayout();
+            this.panel7.SuspendLayout();
+            this.p1t.SuspendLayout();
+            this.p1d.SuspendLayout();
+            this.panel11.SuspendLayout();
+            this.panel12.SuspendLayout();
+            this.tabPage4.SuspendLayout();
+            this.panel35.SuspendLayout();
+            this.panel32.SuspendLayout();
+            this.panel4.SuspendLayout();
+            this.panel28.SuspendLayout();
+            this.panel26.SuspendLayout();
+            this.panel27.SuspendLayout();
+            this.panel24.SuspendLayout();
+            this.panel29.SuspendLayout();
+            this.panel31.SuspendLayout();
+            this.panel30.SuspendLayout();
+            this.panel25.SuspendLayout();
+            this.panel3.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            this.tabPage5.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage6.SuspendLayout();
+            this.tabPage7.SuspendLayout();
+            this.tabPage8.SuspendLayout();
+            this.tabPage9.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvGSMc)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.konstTE6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.konstTE4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.konstTE2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.konstTE1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.konstTE3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.konstTE5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.konstTE7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.konstCKP)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvHK)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // statusStrip1
+            // 
+            this.statusStrip1.AccessibleDescription = null;
+            this.statusStrip1.AccessibleName = null;
+            resources.ApplyResources(this.statusStrip1, "statusStrip1");
+            this.statusStrip1.BackgroundImage = null;
+            this.statusStrip1.Font = null;
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tslKomunikace});
+            this.statusStrip1.Name = "statusStrip1";
+            this.toolTip1.SetToolTip(this.statusStrip1, resources.GetString("statusStrip1.ToolTip"));
+            // 
+            // tslKomunikace
+            // 
+            this.tslKomunikace.AccessibleDescription = null;
+            this.tslKomunikace.AccessibleName = null;
+            resources.ApplyResources(this.tslKomunikace, "tslKomunikace");
+            this.tslKomunikace.BackgroundImage = null;
+            this.tslKomunikace.Name = "tslKomunikace";
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.AccessibleDescription = null;
+            this.menuStrip1.AccessibleName = null;
+            resources.ApplyResources(this.menuStrip1, "menuStrip1");
+            this.menuStrip1.BackgroundImage = null;
+            this.menuStrip1.Font = null;
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.náhledTiskuToolStripMenuItem,
+            this.oAplikaciToolStripMenuItem});
+            this.menuStrip1.Name = "menuStrip1";
+            this.toolTip1.SetToolTip(this.menuStrip1, resources.GetString("menuStrip1.ToolTip"));
+            // 
+            // náhledTiskuToolStripMenuItem
+            // 
+            this.náhledTiskuToolStripMenuItem.AccessibleDescription = null;
+            this.náhledTiskuToolStripMenuItem.AccessibleName = null;
+            resources.ApplyResources(this.náhledTiskuToolStripMenuItem, "náhledTiskuToolStripMenuItem");
+            this.náhledTiskuToolStripMenuItem.BackgroundImage = null;
+            this.náhledTiskuToolStripMenuItem.Name = "náhledTiskuToolStripMenuItem";
+            this.náhledTiskuToolStripMenuItem.ShortcutKeyDisplayString = null;
+            this.náhledTiskuToolStripMenuItem.Click += new System.EventHandler(this.náhledTiskuToolStripMenuItem_Click);
+            // 
+            // oAplikaciToolStripMenuItem
+            // 
+            this.oAplikaciToolStripMenuItem.AccessibleDescription = null;
+            this.oAplikaciToolStripMenuItem.AccessibleName = null;
+            resources.ApplyResources(this.oAplikaciToolStripMenuItem, "oAplikaciToolStripMenuItem");
+            this.oAplikaciToolStripMenuItem.BackgroundImage = null;
+            this.oAplikaciToolStripMenuItem.Name = "oAplikaciToolStripMenuItem";
+            this.oAplikaciToolStripMenuItem.ShortcutKeyDisplayString = null;
+            this.oAplikaciToolStripMenuItem.Click += new System.EventHandler(this.oAplikaciToolStripMenuItem_Click);
+            // 
+            // tabPage3
+            // 
+            this.tabPage3.AccessibleDescription = null;
+            this.tabPage3.AccessibleName = null;
+            resources.ApplyResources(this.tabPage3, "tabPage3");
+            this.tabPage3.BackgroundImage = null;
+            this.tabPage3.Controls.Add(this.panel8);
+            this.tabPage3.Controls.Add(this.panel6);
+            this.tabPage3.Controls.Add(this.panel5);
+            this.tabPage3.Controls.Add(this.label79);
+            this.tabPage3.Font = null;
+            this.tabPage3.Name = "tabPage3";
+            this.toolTip1.SetToolTip(this.tabPage3, resources.GetString("tabPage3.ToolTip"));
+            this.tabPage3.UseVisualStyleBackColor = true;
+            // 
+            // panel8
+            // 
+            this.panel8.AccessibleDescription = null;
+            this.panel8.AccessibleName = null;
+            resources.ApplyResources(this.panel8, "panel8");
+            this.panel8.BackgroundImage = null;
+            this.panel8.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel8.Controls.Add(this.dgvGSMc);
+            this.panel8.Controls.Add(this.konstGSMc1);
+            this.panel8.Controls.Add(this.label81);
+            this.panel8.Font = null;
+            this.panel8.Name = "panel8";
+            this.toolTip1.SetToolTip(this.panel8, resources.GetString("panel8.ToolTip"));
+            // 
+            // dgvGSMc
+            // 
+            this.dgvGSMc.AccessibleDescription = null;
+            this.dgvGSMc.AccessibleName = null;
+            this.dgvGSMc.AllowUserToAddRows = false;
+            this.dgvGSMc.AllowUserToDeleteRows = false;
+            resources.ApplyResources(this.dgvGSMc, "dgvGSMc");
+            this.dgvGSMc.BackgroundImage = null;
+            this.dgvGSMc.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvGSMc.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn10,
+            this.dataGridViewTextBoxColumn16});
+            this.dgvGSMc.Font = null;
+            this.dgvGSMc.Name = "dgvGSMc";
+            this.toolTip1.SetToolTip(this.dgvGSMc, resources.GetString("dgvGSMc.ToolTip"));
+            this.dgvGSMc.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvGSMc_CellValidated);
+            this.dgvGSMc.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvGSMc_CellValidating);
+            this.dgvGSMc.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvGSMc_ColumnHeaderMouseClick);
+            // 
+            // dataGridViewTextBoxColumn10
+            // 
+            resources.ApplyResources(this.dataGridViewTextBoxColumn10, "dataGridViewTextBoxColumn10");
+            this.dataGridViewTextBoxColumn10.MaxInputLength = 15;
+            this.dataGridViewTextBoxColumn10.Name = "dataGridViewTextBoxColumn10";
+            this.dataGridViewTextBoxColumn10.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // dataGridViewTextBoxColumn16
+            // 
+            this.dataGridViewTextBoxColumn16.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            resources.ApplyResources(this.dataGridViewTextBoxColumn16, "dataGridViewTextBoxColumn16");
+            this.dataGridViewTextBoxColumn16.MaxInputLength = 200;
+            this.dataGridViewTextBoxColumn16.Name = "dataGridViewTextBoxColumn16";
+            this.dataGridViewTextBoxColumn16.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // konstGSMc1
+            // 
+            this.konstGSMc1.AccessibleDescription = null;
+            this.konstGSMc1.AccessibleName = null;
+            resources.ApplyResources(this.konstGSMc1, "konstGSMc1");
+            this.konstGSMc1.BackgroundImage = null;
+            this.konstGSMc1.Font = null;
+            this.konstGSMc1.Name = "konstGSMc1";
+            this.konstGSMc1.ReadOnly = true;
+            this.konstGSMc1.Tag = "GC001";
+            this.toolTip1.SetToolTip(this.konstGSMc1, resources.GetString("konstGSMc1.ToolTip"));
+            // 
+            // label81
+            // 
+            this.label81.AccessibleDescription = null;
+            this.label81.AccessibleName = null;
+            resources.ApplyResources(this.label81, "label81");
+            this.label81.Name = "label81";
+            this.toolTip1.SetToolTip(this.label81, resources.GetString("label81.ToolTip"));
+            // 
+            // panel6
+            // 
+            this.panel6.AccessibleDescription = null;
+            this.panel6.AccessibleName = null;
+            resources.ApplyResources(this.panel6, "panel6");
+            this.panel6.BackgroundImage = null;
+            this.panel6.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel6.Controls.Add(this.konstGSMb8);
+            this.panel6.Controls.Add(this.konstGSMb7);
+            this.panel6.Controls.Add(this.konstGSMb6);
+            this.panel6.Controls.Add(this.konstGSMb5);
+            this.panel6.Controls.Add(this.konstGSMb4);
+            this.panel6.Controls.Add(this.konstGSMb3);
+            this.panel6.Controls.Add(this.konstGSMb2);
+            this.panel6.Controls.Add(this.konstGSMb1);
+            this.panel6.Controls.Add(this.label80);
+            this.panel6.Font = null;
+            this.panel6.Name = "panel6";
+            this.toolTip1.SetToolTip(this.panel6, resources.GetString("panel6.ToolTip"));
+            // 
+            // konstGSMb1
+            // 
+            this.konstGSMb1.AccessibleDescription = null;
+            this.konstGSMb1.AccessibleName = null;
+            resources.ApplyResources(this.konstGSMb1, "konstGSMb1");
+            this.konstGSMb1.BackgroundImage = null;
+            this.konstGSMb1.Font = null;
+            this.konstGSMb1.Name = "konstGSMb1";
+            this.konstGSMb1.Tag = "GB1";
+            this.toolTip1.SetToolTip(this.konstGSMb1, resources.GetString("konstGSMb1.ToolTip"));
+            this.konstGSMb1.Validating += new System.ComponentModel.CancelEventHandler(this.konstGSM_Validating);
+            this.konstGSMb1.Validated += new System.EventHandler(this.konstGSM_Validated);
+            // 
+            // konstGSMb2
+            // 
+            this.konstGSMb2.AccessibleDescription = null;
+            this.konstGSMb2.AccessibleName = null;
+            resources.ApplyResources(this.konstGSMb2, "konstGSMb2");
+            this.konstGSMb2.BackgroundImage = null;
+            this.konstGSMb2.Font = null;
+            this.konstGSMb2.Name = "konstGSMb2";
+            this.konstGSMb2.Tag = "GB2";
+            this.toolTip1.SetToolTip(this.konstGSMb2, resources.GetString("konstGSMb2.ToolTip"));
+            this.konstGSMb2.Validating += new System.ComponentModel.CancelEventHandler(this.konstGSM_Validating);
+            this.konstGSMb2.Validated += new System.EventHandler(this.konstGSM_Validated);
+            // 
+            // konstGSMb3
+            // 
+            this.konstGSMb3.AccessibleDescription = null;
+            this.konstGSMb3.AccessibleName = null;
+            resources.ApplyResources(this.konstGSMb3, "konstGSMb3");
+            this.konstGSMb3.BackgroundImage = null;
+            this.konstGSMb3.Font = null;
+            this.konstGSMb3.Name = "konstGSMb3";
+            this.konstGSMb3.Tag = "GB3";
+            this.toolTip1.SetToolTip(this.konstGSMb3, resources.GetString("konstGSMb3.ToolTip"));
+            this.konstGSMb3.Validating += new System.ComponentModel.CancelEventHandler(this.konstGSM_Validating);
+            this.konstGSMb3.Validated += new System.EventHandler(this.konstGSM_Validated);
+            // 
+            // konstGSMb4
+            // 
+            this.konstGSMb4.AccessibleDescription = null;
+            this.konstGSMb4.AccessibleName = null;
+            resources.ApplyResources(this.konstGSMb4, "konstGSMb4");
+            this.konstGSMb4.BackgroundImage = null;
+            this.konstGSMb4.Font = null;
+            this.konstGSMb4.Name = "konstGSMb4";
+            this.konstGSMb4.Tag = "GB4";
+            this.toolTip1.SetToolTip(this.konstGSMb4, resources.GetString("konstGSMb4.ToolTip"));
+            this.konstGSMb4.Validating += new System.ComponentModel.CancelEventHandler(this.konstGSM_Validating);
+            this.konstGSMb4.Validated += new System.EventHandler(this.konstGSM_Validated);
+            // 
+            // konstGSMb5
+            // 
+            this.konstGSMb5.AccessibleDescription = null;
+            this.konstGSMb5.AccessibleName = null;
+            resources.ApplyResources(this.konstGSMb5, "konstGSMb5");
+            this.konstGSMb5.BackgroundImage = null;
+            this.konstGSMb5.Font = null;
+            this.konstGSMb5.Name = "konstGSMb5";
+            this.konstGSMb5.Tag = "GB5";
+            this.toolTip1.SetToolTip(this.konstGSMb5, resources.GetString("konstGSMb5.ToolTip"));
+            this.konstGSMb5.Validating += new System.ComponentModel.CancelEventHandler(this.konstGSM_Validating);
+            this.konstGSMb5.Validated += new System.EventHandler(this.konstGSM_Validated);
+            // 
+            // konstGSMb6
+            // 
+            this.konstGSMb6.AccessibleDescription = null;
+            this.konstGSMb6.AccessibleName = null;
+            resources.ApplyResources(this.konstGSMb6, "konstGSMb6");
+            this.konstGSMb6.BackgroundImage = null;
+            this.konstGSMb6.Font = null;
+            this.konstGSMb6.Name = "konstGSMb6";
+            this.konstGSMb6.Tag = "GB6";
+            this.toolTip1.SetToolTip(this.konstGSMb6, resources.GetString("konstGSMb6.ToolTip"));
+            this.konstGSMb6.Validating += new System.ComponentModel.CancelEventHandler(this.konstGSM_Validating);
+            this.konstGSMb6.Validated += new System.EventHandler(this.konstGSM_Validated);
+            // 
+            // konstGSMb7
+            // 
+            this.konstGSMb7.AccessibleDescription = null;
+            this.konstGSMb7.AccessibleName = null;
+            resources.ApplyResources(this.konstGSMb7, "konstGSMb7");
+            this.konstGSMb7.BackgroundImage = null;
+            this.konstGSMb7.Font = null;
+            this.konstGSMb7.Name = "konstGSMb7";
+            this.konstGSMb7.Tag = "GB7";
+            this.toolTip1.SetToolTip(this.konstGSMb7, resources.GetString("konstGSMb7.ToolTip"));
+            this.konstGSMb7.Validating += new System.ComponentModel.CancelEventHandler(this.konstGSM_Validating);
+            this.konstGSMb7.Validated += new System.EventHandler(this.konstGSM_Validated);
+            // 
+            // konstGSMb8
+            // 
+            this.konstGSMb8.AccessibleDescription = null;
+            this.konstGSMb8.AccessibleName = null;
+            resources.ApplyResources(this.konstGSMb8, "konstGSMb8");
+            this.konstGSMb8.BackgroundImage = null;
+            this.konstGSMb8.Font = null;
+            this.konstGSMb8.Name = "konstGSMb8";
+            this.konstGSMb8.Tag = "GB8";
+            this.toolTip1.SetToolTip(this.konstGSMb8, resources.GetString("konstGSMb8.ToolTip"));
+            this.konstGSMb8.Validating += new System.ComponentModel.CancelEventHandler(this.konstGSM_Validating);
+            this.konstGSMb8.Validated += new System.EventHandler(this.konstGSM_Validated);
+            // 
+            // label80
+            // 
+            this.label80.AccessibleDescription = null;
+            this.label80.AccessibleName = null;
+            resources.ApplyResources(this.label80, "label80");
+            this.label80.Name = "label80";
+            this.toolTip1.SetToolTip(this.label80, resources.GetString("label80.ToolTip"));
+            // 
+            // btOdeslat
+            // 
+            this.btOdeslat.AccessibleDescription = null;
+            this.btOdeslat.AccessibleName = null;
+            resources.ApplyResources(this.btOdeslat, "btOdeslat");
+            this.btOdeslat.BackgroundImage = null;
+            this.btOdeslat.Font = null;
+            this.btOdeslat.Name = "btOdeslat";
+            this.toolTip1.SetToolTip(this.btOdeslat, resources.GetString("btOdeslat.ToolTip"));
+            this.btOdeslat.UseVisualStyleBackColor = true;
+            this.btOdeslat.Click += new System.EventHandler(this.btOdeslat_Click);
+            // 
+            // btOdeslatVse
+            // 
+            this.btOdeslatVse.AccessibleDescription = null;
+            this.btOdeslatVse.AccessibleName = null;
+            resources.ApplyResources(this.btOdeslatVse, "btOdeslatVse");
+            this.btOdeslatVse.BackgroundImage = null;
+            this.btOdeslatVse.Font = null;
+            this.btOdeslatVse.Name = "btOdeslatVse";
+            this.toolTip1.SetToolTip(this.btOdeslatVse, resources.GetString("btOdeslatVse.ToolTip"));
+            this.btOdeslatVse.UseVisualStyleBackColor = true;
+            this.btOdeslatVse.Click += new System.EventHandler(this.btOdeslatVse_Click);
+            // 
+            // timer1
+            // 
+            this.timer1.Interval = 2000;
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            // 
+            // serialPort1
+            // 
+            this.serialPort1.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.serialPort1_DataReceived);
+            InitializeComponentPart2();
+            InitializeComponentPart3();
+            InitializeComponentPart4();
+            InitializeComponentPart5();
+        }
+
+        #endregion
+
         private void InitializeComponentPart2()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
@@ -1004,5 +1810,402 @@ namespace GST2
             this.panel10.Name = "panel10";
             this.toolTip1.SetToolTip(this.panel10, resources.GetString("panel10.ToolTip"));
         }
+
+        private System.Windows.Forms.Label label79;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.Panel panel5;
+        private System.Windows.Forms.Label label71;
+        private System.Windows.Forms.Label label70;
+        private System.Windows.Forms.Label label69;
+        private System.Windows.Forms.Label label68;
+        private System.Windows.Forms.Label label67;
+        private System.Windows.Forms.Label label66;
+        private System.Windows.Forms.Label label65;
+        private System.Windows.Forms.Label label64;
+        private System.Windows.Forms.Label label63;
+        private System.Windows.Forms.MaskedTextBox konstGSMa8;
+        private System.Windows.Forms.MaskedTextBox konstGSMa1;
+        private System.Windows.Forms.MaskedTextBox konstGSMa7;
+        private System.Windows.Forms.MaskedTextBox konstGSMa3;
+        private System.Windows.Forms.MaskedTextBox konstGSMa6;
+        private System.Windows.Forms.MaskedTextBox konstGSMa4;
+        private System.Windows.Forms.MaskedTextBox konstGSMa2;
+        private System.Windows.Forms.MaskedTextBox konstGSMa5;
+        private System.Windows.Forms.TabPage tabPage2;
+        private System.Windows.Forms.Panel panel18;
+        private System.Windows.Forms.Panel panel9;
+        private System.Windows.Forms.Panel panel19;
+        private System.Windows.Forms.Panel panel23;
+        private System.Windows.Forms.RadioButton radioButton7;
+        private System.Windows.Forms.RadioButton radioButton8;
+        private System.Windows.Forms.Label label102;
+        private System.Windows.Forms.Label label109;
+        private System.Windows.Forms.Panel panel34;
+        private System.Windows.Forms.Label label94;
+        private System.Windows.Forms.Label label95;
+        private System.Windows.Forms.Label label96;
+        private System.Windows.Forms.Panel panel20;
+        private System.Windows.Forms.Panel panel21;
+        private System.Windows.Forms.Panel panel22;
+        private System.Windows.Forms.RadioButton radioButton42;
+        private System.Windows.Forms.RadioButton radioButton43;
+        private System.Windows.Forms.RadioButton radioButton44;
+        private System.Windows.Forms.RadioButton radioButton45;
+        private System.Windows.Forms.RadioButton radioButton46;
+        private System.Windows.Forms.CheckBox cbTrvale2;
+        private System.Windows.Forms.RadioButton radioButton36;
+        private System.Windows.Forms.RadioButton radioButton35;
+        private System.Windows.Forms.DateTimePicker konstT2b;
+        private System.Windows.Forms.TextBox konst012;
+        private System.Windows.Forms.RadioButton radioButton34;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.RadioButton radioButton33;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.Label label99;
+        private System.Windows.Forms.TextBox konst011;
+        private System.Windows.Forms.RadioButton radioButton32;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.Label label98;
+        private System.Windows.Forms.TextBox konst013;
+        private System.Windows.Forms.Label label97;
+        private System.Windows.Forms.RadioButton radioButton24;
+        private System.Windows.Forms.RadioButton radioButton22;
+        private System.Windows.Forms.RadioButton radioButton23;
+        private System.Windows.Forms.RadioButton radioButton18;
+        private System.Windows.Forms.RadioButton radioButton17;
+        private System.Windows.Forms.RadioButton radioButton15;
+        private System.Windows.Forms.RadioButton radioButton16;
+        private System.Windows.Forms.RadioButton radioButton14;
+        private System.Windows.Forms.DateTimePicker konstT03;
+        private System.Windows.Forms.Label label45;
+        private System.Windows.Forms.DateTimePicker konstT2a;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Panel panel14;
+        private System.Windows.Forms.Panel panel13;
+        private System.Windows.Forms.RadioButton radioButton1;
+        private System.Windows.Forms.RadioButton radioButton2;
+        private System.Windows.Forms.Label label90;
+        private System.Windows.Forms.Label label108;
+        private System.Windows.Forms.Panel panel33;
+        private System.Windows.Forms.Label label93;
+        private System.Windows.Forms.Label label92;
+        private System.Windows.Forms.Label label91;
+        private System.Windows.Forms.Panel panel17;
+        private System.Windows.Forms.Panel panel16;
+        private System.Windows.Forms.Panel panel15;
+        private System.Windows.Forms.RadioButton radioButton37;
+        private System.Windows.Forms.RadioButton radioButton38;
+        private System.Windows.Forms.RadioButton radioButton39;
+        private System.Windows.Forms.RadioButton radioButton40;
+        private System.Windows.Forms.RadioButton radioButton41;
+        private System.Windows.Forms.CheckBox cbTrvale1;
+        private System.Windows.Forms.RadioButton radioButton31;
+        private System.Windows.Forms.RadioButton radioButton30;
+        private System.Windows.Forms.TextBox konst008;
+        private System.Windows.Forms.RadioButton radioButton29;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.RadioButton radioButton28;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.RadioButton radioButton27;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.DateTimePicker konstT1b;
+        private System.Windows.Forms.TextBox konst010;
+        private System.Windows.Forms.TextBox konst009;
+        private System.Windows.Forms.RadioButton radioButton19;
+        private System.Windows.Forms.RadioButton radioButton21;
+        private System.Windows.Forms.RadioButton radioButton20;
+        private System.Windows.Forms.RadioButton radioButton9;
+        private System.Windows.Forms.RadioButton radioButton10;
+        private System.Windows.Forms.RadioButton radioButton12;
+        private System.Windows.Forms.RadioButton radioButton13;
+        private System.Windows.Forms.RadioButton radioButton11;
+        private System.Windows.Forms.DateTimePicker konstT1a;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.Panel panel10;
+        private System.Windows.Forms.Panel panel7;
+        private System.Windows.Forms.PictureBox pictureBox5;
+        private System.Windows.Forms.PictureBox pictureBox3;
+        private System.Windows.Forms.Panel p2t;
+        private System.Windows.Forms.Label label55;
+        private System.Windows.Forms.Panel p2d;
+        private System.Windows.Forms.RadioButton radioButton5;
+        private System.Windows.Forms.RadioButton radioButton6;
+        private System.Windows.Forms.MaskedTextBox konstTC7b;
+        private System.Windows.Forms.Label label106;
+        private System.Windows.Forms.MaskedTextBox konstTC5b;
+        private System.Windows.Forms.Label label107;
+        private System.Windows.Forms.TextBox konst021;
+        private System.Windows.Forms.Label label103;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.NumericUpDown konstTE6;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.TextBox konst019;
+        private System.Windows.Forms.Label label43;
+        private System.Windows.Forms.TextBox konst018;
+        private System.Windows.Forms.Label label44;
+        private System.Windows.Forms.Label label40;
+        private System.Windows.Forms.NumericUpDown konstTE4;
+        private System.Windows.Forms.Label label41;
+        private System.Windows.Forms.Label label42;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.NumericUpDown konstTE2;
+        private System.Windows.Forms.TextBox konst007;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.TextBox konst006;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.MaskedTextBox konstTC8;
+        private System.Windows.Forms.Label label29;
+        private System.Windows.Forms.MaskedTextBox konstTC7;
+        private System.Windows.Forms.Label label30;
+        private System.Windows.Forms.MaskedTextBox konstTC6;
+        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.MaskedTextBox konstTC5;
+        private System.Windows.Forms.Label label32;
+        private System.Windows.Forms.TextBox konst005;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.TextBox konst004;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.PictureBox pictureBox2;
+        private System.Windows.Forms.PictureBox pictureBox4;
+        private System.Windows.Forms.Panel p1t;
+        private System.Windows.Forms.Panel p1d;
+        private System.Windows.Forms.Label label54;
+        private System.Windows.Forms.RadioButton radioButton4;
+        private System.Windows.Forms.RadioButton radioButton3;
+        private System.Windows.Forms.MaskedTextBox konstTC3b;
+        private System.Windows.Forms.Label label105;
+        private System.Windows.Forms.MaskedTextBox konstTC1b;
+        private System.Windows.Forms.Label label104;
+        private System.Windows.Forms.TextBox konst020;
+        private System.Windows.Forms.Label label101;
+        private System.Windows.Forms.TextBox konst017;
+        private System.Windows.Forms.TextBox konst016;
+        private System.Windows.Forms.Label label38;
+        private System.Windows.Forms.Label label39;
+        private System.Windows.Forms.TextBox konst003;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.TextBox konst002;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.NumericUpDown konstTE1;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.Label label36;
+        private System.Windows.Forms.Label label37;
+        private System.Windows.Forms.Label label47;
+        private System.Windows.Forms.Label label48;
+        private System.Windows.Forms.Label label35;
+        private System.Windows.Forms.NumericUpDown konstTE3;
+        private System.Windows.Forms.NumericUpDown konstTE5;
+        private System.Windows.Forms.Panel panel11;
+        private System.Windows.Forms.MaskedTextBox konstTC4;
+        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.MaskedTextBox konstTC3;
+        private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.MaskedTextBox konstTC2;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.MaskedTextBox konstTC1;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.TextBox konst001;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.TextBox konst000;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label56;
+        private System.Windows.Forms.Panel panel12;
+        private System.Windows.Forms.RadioButton radioButton25;
+        private System.Windows.Forms.RadioButton radioButton26;
+        private System.Windows.Forms.MaskedTextBox maskedTextBox1;
+        private System.Windows.Forms.Label label57;
+        private System.Windows.Forms.MaskedTextBox maskedTextBox2;
+        private System.Windows.Forms.Label label58;
+        private System.Windows.Forms.MaskedTextBox maskedTextBox3;
+        private System.Windows.Forms.Label label59;
+        private System.Windows.Forms.MaskedTextBox maskedTextBox4;
+        private System.Windows.Forms.Label label60;
+        private System.Windows.Forms.TextBox textBox1;
+        private System.Windows.Forms.Label label61;
+        private System.Windows.Forms.TextBox textBox2;
+        private System.Windows.Forms.Label label62;
+        private System.Windows.Forms.TabPage tabPage4;
+        private System.Windows.Forms.Label lPopis13;
+        private System.Windows.Forms.Label lPopis14;
+        private System.Windows.Forms.Label lPopis15;
+        private System.Windows.Forms.Label lPopis8;
+        private System.Windows.Forms.Label lPopis9;
+        private System.Windows.Forms.Label lPopis10;
+        private System.Windows.Forms.Label lPopis11;
+        private System.Windows.Forms.Label lPopis12;
+        private System.Windows.Forms.Label lPopis4;
+        private System.Windows.Forms.Label lPopis5;
+        private System.Windows.Forms.Label lPopis6;
+        private System.Windows.Forms.Label lPopis7;
+        private System.Windows.Forms.Label lPopis3;
+        private System.Windows.Forms.Label lPopis2;
+        private System.Windows.Forms.Label lPopis1;
+        private System.Windows.Forms.Panel panel35;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.Panel panel32;
+        private System.Windows.Forms.Panel panel4;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Label verzeFW;
+        private System.Windows.Forms.Label label110;
+        private System.Windows.Forms.Label label100;
+        private System.Windows.Forms.ComboBox konstJazyk;
+        private System.Windows.Forms.Panel panel28;
+        private System.Windows.Forms.Panel panel26;
+        private System.Windows.Forms.Panel panel27;
+        private System.Windows.Forms.Panel panel24;
+        private System.Windows.Forms.Panel panel29;
+        private System.Windows.Forms.Panel panel31;
+        private System.Windows.Forms.Panel panel30;
+        private System.Windows.Forms.Panel panel25;
+        private System.Windows.Forms.Button btNacistStav;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.Label lVystup2;
+        private System.Windows.Forms.Label label51;
+        private System.Windows.Forms.Label label50;
+        private System.Windows.Forms.Label label49;
+        private System.Windows.Forms.Label lVystup1;
+        private System.Windows.Forms.Label lVstup1;
+        private System.Windows.Forms.Label lVstup2;
+        private System.Windows.Forms.Label label46;
+        private System.Windows.Forms.TextBox konstPINkod;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.Button btVyhledat;
+        private System.Windows.Forms.Label label53;
+        private System.Windows.Forms.ComboBox konstPort;
+        private System.Windows.Forms.CheckBox cbNapajeni;
+        private System.Windows.Forms.Label label52;
+        private System.Windows.Forms.Label label33;
+        private System.Windows.Forms.TextBox konst014;
+        private System.Windows.Forms.TextBox konst015;
+        private System.Windows.Forms.Label label34;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage tabPage5;
+        private System.Windows.Forms.TabPage tabPage3;
+        private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.TabPage tabPage6;
+        private System.Windows.Forms.TabPage tabPage7;
+        private System.Windows.Forms.TabPage tabPage8;
+        private System.Windows.Forms.TabPage tabPage9;
+        private System.Windows.Forms.MaskedTextBox konstGSMd2;
+        private System.Windows.Forms.MaskedTextBox konstGSMd1;
+        private System.Windows.Forms.Label label130;
+        private System.Windows.Forms.Label label131;
+        private System.Windows.Forms.CheckBox cbPro1b;
+        private System.Windows.Forms.CheckBox cbPro1a;
+        private System.Windows.Forms.TextBox konst023;
+        private System.Windows.Forms.Label label124;
+        private System.Windows.Forms.TextBox konst022;
+        private System.Windows.Forms.Label label123;
+        private System.Windows.Forms.Label label114;
+        private System.Windows.Forms.Label label115;
+        private System.Windows.Forms.NumericUpDown konstTE7;
+        private System.Windows.Forms.DataGridView dataGridView1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn6;
+        private System.Windows.Forms.Label label118;
+        private System.Windows.Forms.Label label111;
+        private System.Windows.Forms.MaskedTextBox konstGSMd2b;
+        private System.Windows.Forms.Label label128;
+        private System.Windows.Forms.MaskedTextBox konstGSMd1b;
+        private System.Windows.Forms.Label label129;
+        private System.Windows.Forms.CheckBox cbPro2b;
+        private System.Windows.Forms.CheckBox cbPro2a;
+        private System.Windows.Forms.TextBox konst024;
+        private System.Windows.Forms.Label label122;
+        private System.Windows.Forms.DateTimePicker konstT3b;
+        private System.Windows.Forms.Label label121;
+        private System.Windows.Forms.Label label120;
+        private System.Windows.Forms.Label label117;
+        private System.Windows.Forms.NumericUpDown konstCKP;
+        private System.Windows.Forms.DateTimePicker konstT3a;
+        private System.Windows.Forms.Label label116;
+        private System.Windows.Forms.DataGridView dataGridView2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn7;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn8;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn9;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn11;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn12;
+        private System.Windows.Forms.Label label119;
+        private System.Windows.Forms.DateTimePicker konstT3bb;
+        private System.Windows.Forms.Label label125;
+        private System.Windows.Forms.DataGridView dataGridView3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn13;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn14;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn15;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn17;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn18;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column7;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column8;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column9;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column10;
+        private System.Windows.Forms.MaskedTextBox konstGSMd2c;
+        private System.Windows.Forms.Label label126;
+        private System.Windows.Forms.MaskedTextBox konstGSMd1c;
+        private System.Windows.Forms.Label label127;
+        private System.Windows.Forms.CheckBox cbPro3b;
+        private System.Windows.Forms.CheckBox cbPro3a;
+        private System.Windows.Forms.DataGridView dataGridView4;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn19;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn20;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn21;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn24;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn23;
+        private System.Windows.Forms.Button btUcitHK;
+        private System.Windows.Forms.Button btSmazatHK;
+        private System.Windows.Forms.Button btNacistHK;
+        private System.Windows.Forms.MaskedTextBox konstTCA;
+        private System.Windows.Forms.Label label113;
+        private System.Windows.Forms.MaskedTextBox konstTC9;
+        private System.Windows.Forms.Label label112;
+        private System.Windows.Forms.DataGridView dgvHK;
+        private System.Windows.Forms.CheckBox cbPouzivatHK;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column6;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column4;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column5;
+        private System.Windows.Forms.Button btNacistVse;
+        private System.Windows.Forms.Timer timer2;
+        private System.Windows.Forms.PrintPreviewDialog printPreviewDialog1;
+        private System.Windows.Forms.FolderBrowserDialog fbVyberAdresar;
+        private System.Windows.Forms.PrintDialog printDialog1;
+        private System.Windows.Forms.Timer timer3;
+        private System.Windows.Forms.Timer timer4;
+        private System.Windows.Forms.Button btOdeslatVse;
+        private System.Windows.Forms.Button btOdeslat;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.Panel panel8;
+        private System.Windows.Forms.DataGridView dgvGSMc;
+        private System.Windows.Forms.Panel panel6;
+        private System.Windows.Forms.ToolStripMenuItem náhledTiskuToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem oAplikaciToolStripMenuItem;
+        private System.Windows.Forms.ToolStripStatusLabel tslKomunikace;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn10;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn16;
+        private System.Windows.Forms.MaskedTextBox konstGSMb1;
+        private System.Windows.Forms.MaskedTextBox konstGSMb2;
+        private System.Windows.Forms.MaskedTextBox konstGSMb3;
+        private System.Windows.Forms.MaskedTextBox konstGSMb4;
+        private System.Windows.Forms.MaskedTextBox konstGSMb5;
+        private System.Windows.Forms.MaskedTextBox konstGSMb6;
+        private System.Windows.Forms.MaskedTextBox konstGSMb7;
+        private System.Windows.Forms.MaskedTextBox konstGSMb8;
+        private System.Windows.Forms.MaskedTextBox konstGSMc1;
+        private System.Windows.Forms.Label label80;
+        private System.Windows.Forms.Label label81;
+        private System.Windows.Forms.Timer timer1;
+        private System.IO.Ports.SerialPort serialPort1;
     }
 }

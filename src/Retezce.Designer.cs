@@ -653,6 +653,24 @@ namespace GST2 {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Učit.
+        /// </summary>
+        internal static string msg068 {
+            get {
+                return ResourceManager.GetString("msg068", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Ukončit učení.
+        /// </summary>
+        internal static string msg069 {
+            get {
+                return ResourceManager.GetString("msg069", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to ANO.
         /// </summary>
         internal static string msgANO {

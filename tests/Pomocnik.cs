@@ -1,0 +1,1 @@
+namespace GST2.Tests { }
