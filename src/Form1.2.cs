@@ -1145,12 +1145,15 @@ namespace GST2
         }
 
         /// <summary>
-        /// Mono's SerialPort never raises DataReceived, so under Mono a background thread polls
-        /// the port and hands waiting bytes to serialPort1_DataReceived. On .NET nothing changes.
+        /// Under Mono only; on .NET nothing changes. Mono's SerialPort never raises DataReceived,
+        /// so a background thread polls the port and hands waiting bytes to
+        /// serialPort1_DataReceived. Mono's DataGridView raises CellValidated before the typed
+        /// value is in the cell, so the phone table's cell is also stored when its edit ends.
         /// </summary>
-        private void SpustCteniPortuMono()
+        private void NastavProMono()
         {
             if (Type.GetType("Mono.Runtime") == null) { return; }
+            dgvGSMc.CellEndEdit += new DataGridViewCellEventHandler(dgvGSMc_CellValidated);
             Thread cteni = new Thread(delegate ()
             {
                 while (true)

@@ -205,12 +205,12 @@ namespace GST2
                         HK[PoradovaPozice - 1].Poradi = PoradovaPozice;
                         // The serial number is three bytes, big-endian.
                         HK[PoradovaPozice - 1].VyrobniCislo = System.Convert.ToInt16(text[9]) * 256 * 256 + System.Convert.ToInt16(text[10]) * 256 + System.Convert.ToInt16(text[11]);
-                        // The low 7 bits give whole degrees and the top bit negates them before
-                        // the tenths in the low nibble of text[13] are added. For example, 0x15
-                        // and 0x03 give 21.3.
+                        // The low 7 bits give whole degrees, the tenths in the low nibble of
+                        // text[13] are added, and the top bit negates the sum. For example, 0x15
+                        // and 0x03 give 21.3, 0x83 and 0x07 give -3.7.
                         HK[PoradovaPozice - 1].Teplota = System.Convert.ToSingle(text[12] & 127);
-                        if (System.Convert.ToInt16(text[12]) >= 128) { HK[PoradovaPozice - 1].Teplota = HK[PoradovaPozice - 1].Teplota * -1; }
                         HK[PoradovaPozice - 1].Teplota = HK[PoradovaPozice - 1].Teplota + System.Convert.ToSingle(text[13] & 15) / 10;
+                        if (System.Convert.ToInt16(text[12]) >= 128) { HK[PoradovaPozice - 1].Teplota = HK[PoradovaPozice - 1].Teplota * -1; }
                         HK[PoradovaPozice - 1].MaOdeslatSMS = (System.Convert.ToSingle(text[13] & 16) != 0);
                         HK[PoradovaPozice - 1].ChybaTeploty = (System.Convert.ToSingle(text[13] & 32) != 0);
                         HK[PoradovaPozice - 1].Alarm = (System.Convert.ToSingle(text[13] & 64) != 0);
@@ -223,7 +223,7 @@ namespace GST2
                     VypniTlacitka(false);
                     PosliZadost();
                 }
-                else if (text[1] == 7)                       //Verze firmware
+                else if (text[1] == 7 && PoslatZadostFW)     //Verze firmware (a 4-byte constant such as the PIN has the same length byte)
                 {
                     if (text[4] > 128)
                     {
@@ -280,7 +280,7 @@ namespace GST2
                                 // For example, 20 and 5 give 20.5, while 133 and 2 give 133.2,
                                 // shown as -5.2.
                                 Teplota1 = System.Convert.ToDouble(text[4]) + System.Convert.ToDouble(text[5]) / 10;
-                                if (Teplota1 >= 128) { Teplota1 = (Teplota1 - 128) * -1; }
+                                if (Teplota1 >= 128) { Teplota1 = Math.Round((Teplota1 - 128) * -1, 1); }
                                 lVstup1.Text = LocRM.GetString("msg021") + " " + Teplota1.ToString() + "°C";
                             }
 
@@ -292,7 +292,7 @@ namespace GST2
                             {
                                 Double Teplota2 = 0;
                                 Teplota2 = System.Convert.ToDouble(text[6]) + System.Convert.ToDouble(text[7]) / 10;
-                                if (Teplota2 >= 128) { Teplota2 = (Teplota2 - 128) * -1; }
+                                if (Teplota2 >= 128) { Teplota2 = Math.Round((Teplota2 - 128) * -1, 1); }
                                 lVstup2.Text = LocRM.GetString("msg021") + " " + Teplota2.ToString() + "°C";
                             }
 

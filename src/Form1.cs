@@ -132,7 +132,7 @@ namespace GST2
 			NastavUceni();
 			NastavBezdratovouVerzi();
 			ZmenaJazyka();
-			SpustCteniPortuMono();
+			NastavProMono();
 		}
 //--------------------------------------------------------------------------------
 		/// <summary>
