@@ -85,5 +85,89 @@ namespace GST2.Tests
                 finally { f.Close(); }
             }
         }
+
+        static void VyplnPovinne(Form1 f)
+        {
+            Pomocnik.Zadej(f, "konstGSMa1", "420111222333");
+            Pomocnik.Zadej(f, "konstGSMb1", "420444555666");
+            Pomocnik.ZadejBunku(f, 0, 0, "420777888999");
+        }
+
+        static int ID(string ramec)
+        {
+            string[] b = ramec.Split(' ');
+            return System.Convert.ToInt32(b[2], 16) * 256 + System.Convert.ToInt32(b[3], 16);
+        }
+
+        [Test]
+        public void PodFirmwaremA301CestujeJenOsmTelefonu()
+        {
+            using (Jednotka j = new Jednotka("--fw A2.00"))
+            {
+                Form1 f = NajdiJednotku();
+                try
+                {
+                    Assert.AreEqual(8, Ovl<DataGridView>(f, "dgvGSMc").RowCount);
+                    VyplnPovinne(f);
+                    CollectionAssert.IsEmpty(Pomocnik.Zpravy(() => { Pomocnik.Klikni(f, "btOdeslatVse"); Pomocnik.CekejNaKonec(f, 120000); }));
+                    int[] id = j.Prijate.Skip(1).Select(ID).ToArray();
+                    CollectionAssert.IsSubsetOf(Enumerable.Range(61, 8).ToArray(), id);
+                    Assert.IsFalse(id.Any(i => i >= 400 && i <= 541), "GC009 až GC150");
+                    Assert.IsFalse(id.Contains(294), "TRV až od A3.02");
+                    Assert.IsFalse(id.Contains(542), "TE7 jen u bezdrátové jednotky");
+                }
+                finally { f.Close(); }
+            }
+        }
+
+        [Test]
+        public void OdeslatVseBezTelefonnichCiselOdmitneSeZpravamiANicNeposle()
+        {
+            using (Jednotka j = new Jednotka(""))
+            {
+                Form1 f = NajdiJednotku();
+                try
+                {
+                    CollectionAssert.AreEquivalent(new[] { Pomocnik.Text("msg027"), Pomocnik.Text("msg047"), Pomocnik.Text("msg029") },
+                        Pomocnik.Zpravy(() => Pomocnik.Klikni(f, "btOdeslatVse")));
+                    Pomocnik.Cekej(() => false, 1000);
+                    Assert.AreEqual(1, j.Prijate.Count, "jen dotaz na firmware při hledání");
+                }
+                finally { f.Close(); }
+            }
+        }
+
+        [Test]
+        public void OdeslatBezCekajicichZmenNicNeposleAVratiTlacitka()
+        {
+            using (Jednotka j = new Jednotka(""))
+            {
+                Form1 f = NajdiJednotku();
+                try
+                {
+                    VyplnPovinne(f);
+                    CollectionAssert.IsEmpty(Pomocnik.Zpravy(() => Pomocnik.Klikni(f, "btOdeslat")));
+                    Pomocnik.CekejNaKonec(f);
+                    Assert.AreEqual(1, j.Prijate.Count);
+                }
+                finally { f.Close(); }
+            }
+        }
+
+        [Test]
+        public void NenakonfigurovanaJednotkaZastaviNacistVse()
+        {
+            using (Jednotka j = new Jednotka("--nenakonfigurovana"))
+            {
+                Form1 f = NajdiJednotku();
+                try
+                {
+                    CollectionAssert.AreEqual(new[] { Pomocnik.Text("msg065") },
+                        Pomocnik.Zpravy(() => { Pomocnik.Klikni(f, "btNacistVse"); Pomocnik.CekejNaKonec(f); }));
+                    CollectionAssert.AreEqual(new[] { "FF 80 00 00", "FF 80 00 00", "FF 81 00 00" }, j.Prijate);
+                }
+                finally { f.Close(); }
+            }
+        }
     }
 }
