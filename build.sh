@@ -14,7 +14,8 @@ if [ -n "$chybi" ]; then
 fi
 gcc -shared -fPIC -o stubs/ptyioctl.so stubs/ptyioctl.c -ldl
 for p in src/GST2.csproj stubs/Jednotka/Jednotka.csproj tests/GST2.Tests.csproj; do
-    xbuild /nologo /verbosity:quiet "$p"
+    # xbuild fails to read its own numbers in the Czech culture the program runs in.
+    LC_ALL=C.UTF-8 xbuild /nologo /verbosity:quiet "$p"
 done
 # Mono prints only through a CUPS printer: the PDF printer becomes the default where none exists.
 pgrep -x cupsd >/dev/null || cupsd
