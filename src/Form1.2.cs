@@ -876,16 +876,15 @@ namespace GST2
             int poz = -1;
             for (int j = 0; j < a; j++)
             {
-                // This is a selection sort. Each pass takes the smallest remaining key that
-                // compares below this sentinel, and blanks it so it is used only once. The
-                // comparison is culture-aware.
-                min = "ZZZZZZZZZZZZZZZZZZ";
+                // This is a selection sort. Each pass takes the smallest remaining key and
+                // blanks it so it is used only once. The comparison is culture-aware.
+                min = "";
                 poz = -1;
                 for (int k = 0; k < a; k++)
                 {
                     // Blank keys are skipped. Once the real keys run out, the remaining rows are
                     // filled with empty cells, so empty rows end up at the bottom.
-                    if (Radek[k].Trim() != "" && (string.Compare(min, Radek[k]) == 1))
+                    if (Radek[k].Trim() != "" && (poz < 0 || string.Compare(min, Radek[k]) == 1))
                     {
                         min = Radek[k];
                         poz = k;

@@ -594,6 +594,12 @@ namespace GST2
 //--------------------------------------------------------------------------------
 		private void KonstantyNaForm()
 		{
+			// The inputs come first: their handlers force choices of the output groups, which the
+			// lines below then set as stored.
+			radioButton3.Checked = CtiHodnotuKonstanty("VS1") == "0";
+			radioButton4.Checked = !radioButton3.Checked;
+			radioButton5.Checked = CtiHodnotuKonstanty("VS2") == "0";
+			radioButton6.Checked = !radioButton5.Checked;
 			// Convert.ToInt16 throws on an empty or non-numeric value, so FCE, FCF and TRV must
 			// always hold digits. A designation missing from Konstanty reads as "" and throws here
 			// too.
@@ -649,10 +655,6 @@ namespace GST2
 			radioButton24.Checked = (hze == "0");
 			radioButton23.Checked = (hze == "1");
 			radioButton22.Checked = (hze == "2");
-			radioButton3.Checked = CtiHodnotuKonstanty("VS1") == "0";
-			radioButton4.Checked = !radioButton3.Checked;
-			radioButton5.Checked = CtiHodnotuKonstanty("VS2") == "0";
-			radioButton6.Checked = !radioButton5.Checked;
 			// Each control's Tag holds the designation of its constant, and a control with no Tag
 			// throws on ToString.
 			konstPINkod.Text = CtiHodnotuKonstanty(konstPINkod.Tag.ToString());

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -79,8 +78,8 @@ namespace GST2.Tests
         }
 
         /// <summary>
-        /// Types a value into the named field and leaves it, so its Validating and Validated run.
-        /// Returns the messages the validation shows.
+        /// Types a value into the named field and leaves it for another one, as a user does, so
+        /// its Validating and Validated run. Returns the messages the validation shows.
         /// </summary>
         public static List<string> Zadej(Form1 f, string jmeno, object hodnota)
         {
@@ -90,14 +89,8 @@ namespace GST2.Tests
             if (c is NumericUpDown) { ((NumericUpDown)c).Value = Convert.ToDecimal(hodnota); }
             else if (c is DateTimePicker) { ((DateTimePicker)c).Value = DateTime.Today.Add((TimeSpan)hodnota); }
             else { c.Text = (string)hodnota; }
-            // Leaving the field raises Validating and, unless it is cancelled, Validated (Mono's
-            // ContainerControl.Validate is not implemented, so the two are raised as focus does).
-            return Zpravy(delegate
-            {
-                CancelEventArgs e = new CancelEventArgs();
-                typeof(Control).GetMethod("FireValidating", Vse).Invoke(c, new object[] { e });
-                if (!e.Cancel) { typeof(Control).GetMethod("FireValidated", Vse).Invoke(c, null); }
-            });
+            Control jiny = Pole<Control>(f, jmeno == "konstPort" ? "konstPINkod" : "konstPort");
+            return Zpravy(() => f.ActiveControl = jiny);
         }
 
         /// <summary>
