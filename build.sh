@@ -19,7 +19,7 @@ for p in src/GST2.csproj stubs/Jednotka/Jednotka.csproj tests/GST2.Tests.csproj;
 done
 # Mono prints only through a CUPS printer: the PDF printer becomes the default where none exists.
 pgrep -x cupsd >/dev/null || cupsd
-for i in $(seq 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.1; done
+for i in $(seq 300); do lpstat -r >/dev/null 2>&1 && break; sleep 0.1; done
 if ! lpstat -p 2>/dev/null | grep -q .; then
     lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd
     lpadmin -d PDF
