@@ -570,14 +570,20 @@ namespace GST2
             if (ftinit())
             {
                 konstPort.Text = nazevPortuFTDI;
-                OtevriPort();
-                if (serialPort1.IsOpen)
-                {
-                    PosliPrikaz(0x80, 0);
-                    return;
-                }
+                if (PosliDotazNaFirmware()) { return; }
             }
             HledejDalsiPort();
+        }
+
+        /// <summary>
+        /// Opens the port konstPort names and asks for the firmware; false when it does not open.
+        /// </summary>
+        private bool PosliDotazNaFirmware()
+        {
+            OtevriPort();
+            if (!serialPort1.IsOpen) { return false; }
+            PosliPrikaz(0x80, 0);
+            return true;
         }
 
         private void HledejDalsiPort()
@@ -594,12 +600,7 @@ namespace GST2
                 }
                 konstPort.Text = konstPort.Items[PoradiHledanehoPortu].ToString();
                 // A port that does not open is passed over at once.
-                OtevriPort();
-                if (serialPort1.IsOpen)
-                {
-                    PosliPrikaz(0x80, 0);
-                    return;
-                }
+                if (PosliDotazNaFirmware()) { return; }
             }
         }
 
@@ -640,12 +641,7 @@ namespace GST2
                 return;
             }
             if (timer1.Enabled || HledaniPortu) { return; }
-            OtevriPort();
-            if (serialPort1.IsOpen)
-            {
-                ZjistujeZdaJePripojen = true;
-                PosliPrikaz(0x80, 0);
-            }
+            ZjistujeZdaJePripojen = PosliDotazNaFirmware();
         }
 
         /// <summary>
