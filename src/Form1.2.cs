@@ -1148,6 +1148,8 @@ namespace GST2
         /// so a background thread polls the port and hands waiting bytes to
         /// serialPort1_DataReceived. Mono's DataGridView raises CellValidated before the typed
         /// value is in the cell, so the phone table's cell is also stored when its edit ends.
+        /// The polling thread does not flow its context into Invoke, so the replies are handled in
+        /// the language chosen since (ZmenaJazyka), as on .NET.
         /// </summary>
         private void NastavProMono()
         {
@@ -1155,6 +1157,7 @@ namespace GST2
             dgvGSMc.CellEndEdit += new DataGridViewCellEventHandler(dgvGSMc_CellValidated);
             Thread cteni = new Thread(delegate ()
             {
+                ExecutionContext.SuppressFlow();
                 while (true)
                 {
                     try

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -86,6 +87,28 @@ namespace GST2.Tests
                     Assert.IsTrue(Pomocnik.Pole<Timer>(f, "timer2").Enabled);
                 }
                 finally { f.Close(); }
+            }
+        }
+
+        [Test]
+        public void StavPoVolbeAnglictinyUkazeAnglickeTexty()
+        {
+            using (Jednotka j = new Jednotka("--vstup1 21.5"))
+            {
+                Form1 f = NajdiJednotku(j);
+                ComboBox jazyk = Pomocnik.Pole<ComboBox>(f, "konstJazyk");
+                try
+                {
+                    jazyk.SelectedIndex = 2;
+                    Pomocnik.Klikni(f, "btNacistStav");
+                    Pomocnik.CekejNaKonec(f);
+                    Assert.AreEqual(Form1.LocRM.GetString("msg021", new CultureInfo("en")) + " 21,5°C", Pomocnik.Pole<Label>(f, "lVstup1").Text);
+                }
+                finally
+                {
+                    jazyk.SelectedIndex = 0;
+                    f.Close();
+                }
             }
         }
 
