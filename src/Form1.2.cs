@@ -151,7 +151,7 @@ namespace GST2
             if (radioButton5.Checked == true)
             {
                 // VS2 follows the same pattern for radioButton5, forcing radioButton18 and
-                // radioButton24.
+                // radioButton24. Otherwise radioButton42 is forced.
                 UlozHodnotuKonstanty("VS2", "0");
                 radioButton18.Checked = true;
                 radioButton24.Checked = true;
@@ -159,6 +159,7 @@ namespace GST2
             else
             {
                 UlozHodnotuKonstanty("VS2", "1");
+                radioButton42.Checked = true;
             }
             konst004.Enabled = radioButton5.Checked;
             konst005.Enabled = radioButton5.Checked;
@@ -865,7 +866,7 @@ namespace GST2
                 // where descriptions are equal. The fixed width of 200 is what lets the key be
                 // split again below.
                 if (dgvGSMc.Rows[i].Cells[0] != null && dgvGSMc.Rows[i].Cells[1] != null)
-                    Radek[i] = ((string)(dgvGSMc.Rows[i].Cells[1].Value.ToString())).PadRight(200, ' ') + ((string)(dgvGSMc.Rows[i].Cells[0].Value.ToString())).PadRight(15, ' ');
+                    Radek[i] = ((string)(System.Convert.ToString(dgvGSMc.Rows[i].Cells[1].Value))).PadRight(200, ' ') + ((string)(System.Convert.ToString(dgvGSMc.Rows[i].Cells[0].Value))).PadRight(15, ' ');
                 else
                     Radek[i] = "";
             }
@@ -1132,9 +1133,10 @@ namespace GST2
                 while (zacatek.AddMilliseconds(200) > System.DateTime.Now);
                 if (serialPort1.IsOpen)
                 {
-                    // The port may have been closed during the wait. The whole 256-byte buffer is
-                    // passed on, and bytes past the reply stay zero.
-                    serialPort1.Read(text, 0, serialPort1.BytesToRead);
+                    // The port may have been closed during the wait. At most the 256 bytes the
+                    // buffer holds are read; the whole buffer is passed on, and bytes past the
+                    // reply stay zero.
+                    serialPort1.Read(text, 0, Math.Min(serialPort1.BytesToRead, text.Length));
                     // Discarding what arrived after the read means each event hands over a single
                     // reply.
                     serialPort1.DiscardInBuffer();

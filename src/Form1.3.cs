@@ -49,7 +49,7 @@ namespace GST2
 
                     // Only when this test passes does the search end. Otherwise HledaniPortu stays
                     // set and timer1 keeps running.
-                    if (text[4] != 0 || text[5] != 0 && text[6] != 0 && text[7] != 0)   //verze může být v hodnotách 0000 až 9999
+                    if (text[4] != 0 || text[5] != 0 || text[6] != 0 || text[7] != 0)   //verze může být v hodnotách 0000 až 9999
                     {
                         HledaniPortu = false;
                         NaselPort = true;
@@ -174,9 +174,9 @@ namespace GST2
                     try { PocetHK = System.Convert.ToInt16(text[5]) * 256 + System.Convert.ToInt16(text[6]); }
                     catch (Exception) { PocetHK = 0; }
 
-                    // For example, 1–128 detectors give 0, 129–256 give 1, and a count of 0 gives
-                    // -1.
-                    NacistNazvyHK = (PocetHK + 127) / 128 - 1;
+                    // The last page of 16 names: for example, 1–16 detectors give 0, 17–32 give 1,
+                    // and a count of 0 gives -1. The pages are read from this one down to 0.
+                    NacistNazvyHK = (PocetHK + 15) / 16 - 1;
 
                     // Only on the first count reply of a read, every entry is reset: not received,
                     // name pending, and ordered by index. ZmenaNazvu stays set until that entry's
@@ -447,12 +447,14 @@ namespace GST2
                 }
                 else
                 {
+                    // An acknowledgement of another ID is a reply too, so it stops the timeout as well.
+                    timer1.Enabled = false;
                     try { Pozice = System.Convert.ToInt16(System.Convert.ToChar(text[1])) * 256 + System.Convert.ToInt16(System.Convert.ToInt16(text[2])); }
                     catch (Exception) { }
 
                     // Acknowledgement of a name page clears ZmenaNazvu on that page's 16 entries,
                     // so PosliData moves to the next page.
-                    if (Pozice >= 290 && Pozice <= 292)     //Načíst jména všech HK - 290+3 je pevně dáno v počtu HK
+                    if (Pozice >= 290 && Pozice <= 293)     //Načíst jména všech HK - 290+3 je pevně dáno v počtu HK
                     {
                         Int32 Strana = Pozice - 290;
 

@@ -33,6 +33,7 @@ namespace GST2
             {
                 tiskHlavicky = false;
                 ev.Graphics.DrawImage(Properties.Resources.eob_cb1, ev.MarginBounds.Right - 100, ev.MarginBounds.Top, 100, 62);
+                if (printFont != null) { printFont.Dispose(); }
                 printFont = new Font("Arial", 20);
                 tiskni1 = Prejmenuj(LocRM.GetString("msg043"));
                 tiskni2 = "";
@@ -40,6 +41,7 @@ namespace GST2
                 TiskniRadek("", "", posun, ev);
                 // Pages after the first never set the font, so they keep using this 10-point font
                 // for the rows, the footer height and the footer itself.
+                printFont.Dispose();
                 printFont = new Font("Arial", 10);
                 tiskni1 = label53.Text;
                 tiskni2 = serialPort1.PortName;
@@ -400,7 +402,7 @@ namespace GST2
                         , levy + 20 + ev.MarginBounds.Right / 2, radek, new StringFormat());
 
                     radek += 3 * printFont.GetHeight(ev.Graphics);
-                    ev.Graphics.DrawLine(new Pen(Color.Black), levy, radek, ev.MarginBounds.Right, radek);
+                    ev.Graphics.DrawLine(Pens.Black, levy, radek, ev.MarginBounds.Right, radek);
                     radek += printFont.GetHeight(ev.Graphics);
 
                     var adr1 = levy;

@@ -53,6 +53,28 @@ namespace GST2.Tests
             }
         }
 
+        /// <summary>
+        /// Renames the detector in the row, sends with Odeslat and reads the list again.
+        /// </summary>
+        static void PrejmenujAOdesli(Form1 f, int radek, string nazev)
+        {
+            // Send checks the form first: numbers in both lists and, in the call mode, in the table.
+            Pomocnik.Zadej(f, "konstGSMa1", "420111222333");
+            Pomocnik.Zadej(f, "konstGSMb1", "420444555666");
+            Pomocnik.ZadejBunku(f, 0, 0, "420777888999");
+            DataGridView hk = Pomocnik.Pole<DataGridView>(f, "dgvHK");
+            Pomocnik.UkazZalozku(hk);
+            hk.CurrentCell = hk.Rows[radek].Cells[2];
+            hk.BeginEdit(true);
+            hk.EditingControl.Text = nazev;
+            hk.EndEdit();
+            CollectionAssert.IsEmpty(Pomocnik.Zpravy(() => { Pomocnik.Klikni(f, "btOdeslat"); Pomocnik.CekejNaKonec(f); }));
+            // The acknowledged page ends the exchange; no timeout follows it.
+            Assert.AreNotEqual(Pomocnik.Text("msg034"), Pomocnik.Pole<ToolStripStatusLabel>(f, "tslKomunikace").Text);
+            Pomocnik.Klikni(f, "btNacistHK");
+            Pomocnik.CekejNaKonec(f);
+        }
+
         [Test]
         public void PrejmenovanyHlasicOdeslanyTlacitkemOdeslatJednotkaDrzi()
         {
@@ -61,20 +83,26 @@ namespace GST2.Tests
                 Form1 f = NactiHlasice();
                 try
                 {
-                    // Send checks the form first: numbers in both lists and, in the call mode, in the table.
-                    Pomocnik.Zadej(f, "konstGSMa1", "420111222333");
-                    Pomocnik.Zadej(f, "konstGSMb1", "420444555666");
-                    Pomocnik.ZadejBunku(f, 0, 0, "420777888999");
-                    DataGridView hk = Pomocnik.Pole<DataGridView>(f, "dgvHK");
-                    Pomocnik.UkazZalozku(hk);
-                    hk.CurrentCell = hk.Rows[1].Cells[2];
-                    hk.BeginEdit(true);
-                    hk.EditingControl.Text = "SPÍŽ";
-                    hk.EndEdit();
-                    CollectionAssert.IsEmpty(Pomocnik.Zpravy(() => { Pomocnik.Klikni(f, "btOdeslat"); Pomocnik.CekejNaKonec(f); }));
-                    Pomocnik.Klikni(f, "btNacistHK");
-                    Pomocnik.CekejNaKonec(f);
+                    PrejmenujAOdesli(f, 1, "SPÍŽ");
                     Assert.AreEqual(new[] { "KUCHYN", "SPIZ", "LOZNICE" }, Nazvy(f));
+                }
+                finally { f.Close(); }
+            }
+        }
+
+        [Test]
+        public void NazvyVsechCtyrStranSeNactouAPrejmenovaniNaPosledniSeOdesle()
+        {
+            string[] nazvy = Enumerable.Range(1, 49).Select(i => "H" + i).ToArray();
+            using (new Jednotka("--bezdrat" + string.Concat(nazvy.Select((n, i) => " --hk " + (1001 + i) + ":" + n + ":20:0"))))
+            {
+                Form1 f = NactiHlasice();
+                try
+                {
+                    Assert.AreEqual(nazvy, Nazvy(f));
+                    PrejmenujAOdesli(f, 48, "NOVE");
+                    nazvy[48] = "NOVE";
+                    Assert.AreEqual(nazvy, Nazvy(f));
                 }
                 finally { f.Close(); }
             }

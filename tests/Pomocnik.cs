@@ -207,6 +207,17 @@ namespace GST2.Tests
         }
 
         /// <summary>
+        /// Bytes written on the unit's end of the pair, as a unit sends them.
+        /// </summary>
+        public void Zapis(byte[] data)
+        {
+            using (FileStream s = new FileStream(Path.Combine(adresar, "jednotka"), FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
+            {
+                s.Write(data, 0, data.Length);
+            }
+        }
+
+        /// <summary>
         /// The frames the stand-in received, as hex lines ("FF 80 00 00").
         /// </summary>
         public List<string> Prijate

@@ -15,15 +15,16 @@ namespace GST2.Tests
             return f;
         }
 
-        [Test]
-        public void VyhledaniNajdeJednotkuPresKabelAUkazeFirmware()
+        [TestCase("A3.01")]
+        [TestCase("01.00")]
+        public void VyhledaniNajdeJednotkuPresKabelAUkazeFirmware(string fw)
         {
-            using (Jednotka j = new Jednotka("--fw A3.01"))
+            using (Jednotka j = new Jednotka("--fw " + fw))
             {
                 Form1 f = NajdiJednotku(j);
                 try
                 {
-                    Assert.AreEqual("A3.01", Pomocnik.Pole<Label>(f, "verzeFW").Text);
+                    Assert.AreEqual(fw, Pomocnik.Pole<Label>(f, "verzeFW").Text);
                     Assert.AreEqual(j.Port, Pomocnik.Pole<ComboBox>(f, "konstPort").Text);
                     foreach (string b in new[] { "btVyhledat", "btNacistVse", "btOdeslatVse", "btOdeslat", "btNacistStav" })
                     {
@@ -109,6 +110,27 @@ namespace GST2.Tests
                     jazyk.SelectedIndex = 0;
                     f.Close();
                 }
+            }
+        }
+
+        [Test]
+        public void OdpovedZaKterouPrijdeViceBajtuNezPojmeBufferSeZpracuje()
+        {
+            using (Jednotka j = new Jednotka("", false))
+            {
+                Form1 f = Pomocnik.NovyFormular();
+                try
+                {
+                    Pomocnik.Pole<ComboBox>(f, "konstPort").Text = j.Port;
+                    Pomocnik.Klikni(f, "btNacistStav");
+                    // The state reply (21,5 °C, -5,2 °C, outputs 1 and 0), then 300 bytes more.
+                    byte[] data = new byte[310];
+                    new byte[] { 0xFF, 0x09, 0x01, 0x1B, 21, 5, 133, 2, 1, 0 }.CopyTo(data, 0);
+                    j.Zapis(data);
+                    Pomocnik.CekejNaKonec(f);
+                    Assert.AreEqual(Pomocnik.Text("msg021") + " 21,5°C", Pomocnik.Pole<Label>(f, "lVstup1").Text);
+                }
+                finally { f.Close(); }
             }
         }
 
