@@ -433,6 +433,8 @@ namespace GST2
             }
             else
             {
+                // Every acknowledgement is the reply, so it stops the timeout.
+                timer1.Enabled = false;
                 // Acknowledgement of a known constant clears its Zmena, so PosliData moves to the
                 // next one.
                 try { Pozice = VratCisloKonstanty(System.Convert.ToInt16(System.Convert.ToChar(text[1])) * 256 + System.Convert.ToInt16(System.Convert.ToInt16(text[2]))); }
@@ -440,15 +442,12 @@ namespace GST2
 
                 if (Pozice >= 0)
                 {
-                    timer1.Enabled = false;
                     Konstanty[Pozice].Zmena = false;
                     tslKomunikace.Text = LocRM.GetString("msg025") + " " + Konstanty[Pozice].Oznaceni;
                     Poslano = "";
                 }
                 else
                 {
-                    // An acknowledgement of another ID is a reply too, so it stops the timeout as well.
-                    timer1.Enabled = false;
                     try { Pozice = System.Convert.ToInt16(System.Convert.ToChar(text[1])) * 256 + System.Convert.ToInt16(System.Convert.ToInt16(text[2])); }
                     catch (Exception) { }
 

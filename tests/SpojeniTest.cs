@@ -113,16 +113,25 @@ namespace GST2.Tests
             }
         }
 
+        /// <summary>
+        /// Načíst stav on the pair's port, where the test itself plays the unit or nothing answers.
+        /// </summary>
+        static Form1 NactiStavBezJednotky(Jednotka j)
+        {
+            Form1 f = Pomocnik.NovyFormular();
+            Pomocnik.Pole<ComboBox>(f, "konstPort").Text = j.Port;
+            Pomocnik.Klikni(f, "btNacistStav");
+            return f;
+        }
+
         [Test]
         public void OdpovedZaKterouPrijdeViceBajtuNezPojmeBufferSeZpracuje()
         {
             using (Jednotka j = new Jednotka("", false))
             {
-                Form1 f = Pomocnik.NovyFormular();
+                Form1 f = NactiStavBezJednotky(j);
                 try
                 {
-                    Pomocnik.Pole<ComboBox>(f, "konstPort").Text = j.Port;
-                    Pomocnik.Klikni(f, "btNacistStav");
                     // The state reply (21,5 °C, -5,2 °C, outputs 1 and 0), then 300 bytes more.
                     byte[] data = new byte[310];
                     new byte[] { 0xFF, 0x09, 0x01, 0x1B, 21, 5, 133, 2, 1, 0 }.CopyTo(data, 0);
@@ -139,11 +148,9 @@ namespace GST2.Tests
         {
             using (Jednotka j = new Jednotka("", false))
             {
-                Form1 f = Pomocnik.NovyFormular();
+                Form1 f = NactiStavBezJednotky(j);
                 try
                 {
-                    Pomocnik.Pole<ComboBox>(f, "konstPort").Text = j.Port;
-                    Pomocnik.Klikni(f, "btNacistStav");
                     Assert.IsFalse(Pomocnik.Pole<Button>(f, "btNacistVse").Enabled, "tlačítka během výměny");
                     Pomocnik.CekejNaKonec(f);
                     Assert.AreEqual(Pomocnik.Text("msg034"), Pomocnik.Pole<ToolStripStatusLabel>(f, "tslKomunikace").Text);
