@@ -169,7 +169,7 @@ this.cbPouzivatHK.Font = null;
 this.cbPouzivatHK.Name = "cbPouzivatHK";
 this.toolTip1.SetToolTip(this.cbPouzivatHK, resources.GetString("cbPouzivatHK.ToolTip"));
 this.cbPouzivatHK.UseVisualStyleBackColor = true;
-this.cbPouzivatHK.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+this.cbPouzivatHK.CheckedChanged += new System.EventHandler(this.cbPouzivatHK_CheckedChanged);
 // btNacistVse
 this.btNacistVse.AccessibleDescription = null;
 this.btNacistVse.AccessibleName = null;

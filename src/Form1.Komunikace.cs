@@ -108,23 +108,23 @@ namespace GST2
                 }
                 else if (text[1] == 0x05 && CisloMazanehoHK > -1) //Pokud je odeslána teplota jednoho smazaného HK tak máme
                 {                                                 //brát v úvahu PoždadavekSmazat - v případě více prvků
-                    Int32 NMHK = -1;                              //Načteme číslo právě smazaného HK              
+                    Int32 CisloSmazanehoHK = -1;                              //Načteme číslo právě smazaného HK              
 
-                    try { NMHK = System.Convert.ToInt16(text[2]) * 256 + System.Convert.ToInt16(text[3]); }
-                    catch (Exception) { NMHK = -1; }
+                    try { CisloSmazanehoHK = System.Convert.ToInt16(text[2]) * 256 + System.Convert.ToInt16(text[3]); }
+                    catch (Exception) { CisloSmazanehoHK = -1; }
                     
                     PocetHK = 0;
 
                     try { PocetHK = System.Convert.ToInt16(text[4]) * 256 + System.Convert.ToInt16(text[5]); }
                     catch (Exception) { PocetHK = 0; }
 
-                    if(NMHK>-1)                //Pořadové číslo controlleru
+                    if(CisloSmazanehoHK>-1)                //Pořadové číslo controlleru
                     {
                         // Shifts the later entries down one place to close the gap. For example,
                         // deleting number 3 with a new count of 4 copies HK[3] to HK[2] and HK[4]
                         // to HK[3]. Because HK[PocetHK] is read, HK must hold at least PocetHK + 1
                         // entries. ZmenaNazvu and Poradi are not moved.
-                        for(Int32 i=NMHK-1; i<PocetHK; i++)
+                        for(Int32 i=CisloSmazanehoHK-1; i<PocetHK; i++)
                         {
                             HK[i].Nazev = HK[i+1].Nazev;
                             HK[i].Poslano = HK[i + 1].Poslano;
@@ -253,11 +253,11 @@ namespace GST2
                 }
                 else
                 {
-                    Int32 PosziceTemp = -1;
-                    try { PosziceTemp = System.Convert.ToInt16(text[2]) * 256 + System.Convert.ToInt16(text[3]); }
+                    Int32 PrijateID = -1;
+                    try { PrijateID = System.Convert.ToInt16(text[2]) * 256 + System.Convert.ToInt16(text[3]); }
                     catch (Exception) { }
 
-                    if (PosziceTemp != -1)
+                    if (PrijateID != -1)
                     {
                         try
                         {
@@ -267,7 +267,7 @@ namespace GST2
 
                         // ID 283 packs both inputs and both outputs. A pair of equal bytes 250,
                         // 240, 230 or 220 is a status code shown as text, not a temperature.
-                        if (PosziceTemp == 283)                     //Přišla odpověď konstanty Teploty 1, tedy všech 4 teplot
+                        if (PrijateID == 283)                     //Přišla odpověď konstanty Teploty 1, tedy všech 4 teplot
                         {
                             if (text[4] == 250 && text[5] == 250) { lVstup1.Text = LocRM.GetString("msg017"); }
                             else if (text[4] == 240 && text[5] == 240) { lVstup1.Text = LocRM.GetString("msg018"); }
@@ -388,10 +388,10 @@ namespace GST2
                                 // The 150 constants from GC001 onward are the rows of dgvGSMc and
                                 // are written straight into their row instead of redrawing the
                                 // form. This needs the grid to have 150 rows.
-                                Int32 PozAkt = this.VratCisloKonstanty("GC001");
-                                if (Pozice >= PozAkt && Pozice <= PozAkt + 149) //Pokud se zmenilo Nazev i GSM nezlobit - ukládat rovnou do okna
+                                Int32 PoziceGC001 = this.VratCisloKonstanty("GC001");
+                                if (Pozice >= PoziceGC001 && Pozice <= PoziceGC001 + 149) //Pokud se zmenilo Nazev i GSM nezlobit - ukládat rovnou do okna
                                 {
-                                    dgvGSMc.Rows[Pozice - PozAkt].Cells[0].Value = Konstanty[Pozice].Hodnota.Trim();
+                                    dgvGSMc.Rows[Pozice - PoziceGC001].Cells[0].Value = Konstanty[Pozice].Hodnota.Trim();
                                 }
                                 else
                                 {
@@ -832,37 +832,36 @@ namespace GST2
 
         private bool JsouDataVyplnenaOK()
         {
-            // ok means that a problem was found, and the result is its negation. Every failing
-            // check shows its own message, so several can appear together.
-            bool ok = false;
+            // Every failing check shows its own message, so several can appear together.
+            bool chyba = false;
 
             if ((konstGSMa1.Text + konstGSMa2.Text + konstGSMa3.Text + konstGSMa4.Text + konstGSMa5.Text + konstGSMa6.Text + konstGSMa7.Text + konstGSMa8.Text) == "")
             {
                 MessageBox.Show(LocRM.GetString("msg027"));
-                ok = true;
+                chyba = true;
             }
             if ((konstGSMb1.Text + konstGSMb2.Text + konstGSMb3.Text + konstGSMb4.Text + konstGSMb5.Text + konstGSMb6.Text + konstGSMb7.Text + konstGSMb8.Text) == "")
             {
                 MessageBox.Show(LocRM.GetString("msg047"));
-                ok = true;
+                chyba = true;
             }
             if (!(JeZasuvka) && !radioButton1.Checked && radioButton7.Checked)
             {
                 MessageBox.Show(LocRM.GetString("msg028"));
-                ok = true;
+                chyba = true;
             }
             if(radioButton1.Checked) //Pokud je volba RKKP a pokud je otevřen formulář GSMc - Zónanastavit HK (platí vždy)
             {
-                Int32 HKnum = 0;
+                Int32 PocetCisel = 0;
                 // Stops at the first row that is not empty.
-                for (Int32 i = 0; HKnum == 0 && i < dgvGSMc.RowCount; i++)
+                for (Int32 i = 0; PocetCisel == 0 && i < dgvGSMc.RowCount; i++)
                 {
-                    if (dgvGSMc.Rows[i].Cells[0].Value != null && dgvGSMc.Rows[i].Cells[0].Value.ToString() != "") { HKnum++; }
+                    if (dgvGSMc.Rows[i].Cells[0].Value != null && dgvGSMc.Rows[i].Cells[0].Value.ToString() != "") { PocetCisel++; }
                 }
-                if (HKnum == 0)
+                if (PocetCisel == 0)
                 {
                     MessageBox.Show(LocRM.GetString("msg029"));
-                    ok = true;
+                    chyba = true;
                 }
             }
             if (!radioButton4.Checked)
@@ -871,7 +870,7 @@ namespace GST2
                    (radioButton7.Checked==false && (radioButton16.Checked || radioButton17.Checked || radioButton23.Checked)))
                 {
                     MessageBox.Show(LocRM.GetString("msg030"));
-                    ok = true;
+                    chyba = true;
                 }
             }
             if (!JeZasuvka && !radioButton6.Checked)
@@ -880,10 +879,10 @@ namespace GST2
                    (radioButton7.Checked == false && (radioButton14.Checked || radioButton15.Checked || radioButton22.Checked)))
                 {
                     MessageBox.Show(LocRM.GetString("msg031"));
-                    ok = true;
+                    chyba = true;
                 }
             }
-            return (!ok);
+            return (!chyba);
         }
 
         /// <summary>

@@ -359,8 +359,8 @@ namespace GST2
             }
             // Resumes at the grid row where the previous page stopped. A page breaks only when a
             // row runs past the bottom margin.
-            var jeTisk = false;
-            while (!jeTisk && tistenyTelefon < dgvGSMc.RowCount)
+            var plnaStrana = false;
+            while (!plnaStrana && tistenyTelefon < dgvGSMc.RowCount)
             {
                 // Null cells print as empty text, and a row with both halves blank is skipped
                 // without using a line.
@@ -369,7 +369,7 @@ namespace GST2
                 if (dgvGSMc.Rows[tistenyTelefon].Cells[1].Value == null) tiskni2 = "";
                 else tiskni2 = dgvGSMc.Rows[tistenyTelefon].Cells[1].Value.ToString();
                 if ((tiskni1 + tiskni2).Trim() != "")
-                    jeTisk = TiskniRadek(tiskni1, tiskni2, posun, ev);
+                    plnaStrana = TiskniRadek(tiskni1, tiskni2, posun, ev);
                 // This also advances past the row that overflowed, because that row has already
                 // been drawn, so the next page starts with the row after it.
                 tistenyTelefon++;
@@ -378,7 +378,7 @@ namespace GST2
             // This point is reached either with the page full or with all rows printed. Either
             // way, the footer goes out only if its fixed height still fits below the current line.
             // Otherwise the marker "." asks for one more page.
-            if (jeTisk || tistenyTelefon >= dgvGSMc.RowCount)
+            if (plnaStrana || tistenyTelefon >= dgvGSMc.RowCount)
             {
                 // The footer takes exactly 14 line heights: 6 + 1 + 3 + 1 + 1 + 1 + 1. It is
                 // placed so that it ends on the bottom margin. With a line height of 16 it starts

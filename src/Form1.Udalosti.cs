@@ -624,18 +624,18 @@ namespace GST2
 
         private void konstJazyk_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string xx = "C";
+            string jazyk = "C";
             // Maps the combo index to a language code; any other index keeps "C". The code is
             // stored before ZmenaJazyka reads it back.
             switch (konstJazyk.SelectedIndex)
             {
-                case 0: xx = "C"; break;
-                case 1: xx = "P"; break;
-                case 2: xx = "A"; break;
-                case 3: xx = "G"; break;
+                case 0: jazyk = "C"; break;
+                case 1: jazyk = "P"; break;
+                case 2: jazyk = "A"; break;
+                case 3: jazyk = "G"; break;
             }
             
-            UlozHodnotuKonstanty(konstJazyk.Tag.ToString(), xx );
+            UlozHodnotuKonstanty(konstJazyk.Tag.ToString(), jazyk );
             ZmenaJazyka();
         }
 
@@ -666,19 +666,19 @@ namespace GST2
         /// </summary>
         private void konstGSM_Validating(object sender, CancelEventArgs e)
         {
-            string x = ((MaskedTextBox)sender).Text;
+            string cislo = ((MaskedTextBox)sender).Text;
 
-            if (x.Length > 0)
+            if (cislo.Length > 0)
             {
-                if (x.Length < 11)
+                if (cislo.Length < 11)
                 {
                     MessageBox.Show(LocRM.GetString("msg012"));
                     e.Cancel = true;
                     return;
                 }
 
-                int p = x.IndexOf(' ');
-                if (p >= 0 && p < x.Length)
+                int p = cislo.IndexOf(' ');
+                if (p >= 0 && p < cislo.Length)
                 {
                     MessageBox.Show(LocRM.GetString("msg013"));
                     e.Cancel = true;
@@ -706,7 +706,7 @@ namespace GST2
 
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void cbPouzivatHK_CheckedChanged(object sender, EventArgs e)
         {
             // The field is updated before ZobrazitHK uses it.
             pouzivatHK = cbPouzivatHK.Checked;
@@ -805,12 +805,12 @@ namespace GST2
         private void dgvGSMc_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             // EditedFormattedValue is the text as typed, before it is committed to Value.
-            string x = (string)((dgvGSMc as DataGridView).CurrentCell.EditedFormattedValue);
+            string cislo = (string)((dgvGSMc as DataGridView).CurrentCell.EditedFormattedValue);
             if (dgvGSMc.CurrentCell.ColumnIndex == 0)
             {
-                if (x.Length > 0)
+                if (cislo.Length > 0)
                 {
-                    if (x.Length < 11)
+                    if (cislo.Length < 11)
                     {
                         MessageBox.Show(LocRM.GetString("msg012"));
                         e.Cancel = true;
@@ -818,8 +818,8 @@ namespace GST2
                     }
 
                     // Here only a space after the first character cancels.
-                    int p = x.IndexOf(' ');
-                    if (p > 0 && p < x.Length)
+                    int p = cislo.IndexOf(' ');
+                    if (p > 0 && p < cislo.Length)
                     {
                         MessageBox.Show(LocRM.GetString("msg013"));
                         e.Cancel = true;
@@ -832,20 +832,20 @@ namespace GST2
         private void dgvGSMc_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
 
-            string x = "";
+            string hodnota = "";
             if ((dgvGSMc as DataGridView).CurrentCell.Value != null)
-                x = (dgvGSMc as DataGridView).CurrentCell.Value.ToString();
+                hodnota = (dgvGSMc as DataGridView).CurrentCell.Value.ToString();
 
-            int celekCislo = dgvGSMc.CurrentCell.RowIndex;
+            int cisloRadku = dgvGSMc.CurrentCell.RowIndex;
             if (dgvGSMc.CurrentCell.ColumnIndex == 0)
             {
                 // In the number column, row r is stored in the constant r places after GC001.
                 // Other columns go to PopisyTelefonu, which is indexed from 1.
-                Konstanty[(dgvGSMc.CurrentCell.RowIndex) + VratCisloKonstanty("GC001")].Hodnota = x;
+                Konstanty[(dgvGSMc.CurrentCell.RowIndex) + VratCisloKonstanty("GC001")].Hodnota = hodnota;
             }
             else
             {
-                PopisyTelefonu[celekCislo + 1] = x;
+                PopisyTelefonu[cisloRadku + 1] = hodnota;
             }
         }
 
@@ -854,11 +854,11 @@ namespace GST2
 
             // Holds at most 151 rows.
             string[] Radek = new string[151];
-            int a = dgvGSMc.Rows.Count;
+            int pocetRadku = dgvGSMc.Rows.Count;
             int i;
 
 
-            for (i = 0; i < a; i++)
+            for (i = 0; i < pocetRadku; i++)
             {
 
                 // Each row becomes one sort key: the description padded to 200 characters, then
@@ -871,17 +871,17 @@ namespace GST2
                     Radek[i] = "";
             }
             dgvGSMc.Rows.Clear();
-            dgvGSMc.Rows.Add(a);
+            dgvGSMc.Rows.Add(pocetRadku);
 
             string min = "";
             int poz = -1;
-            for (int j = 0; j < a; j++)
+            for (int j = 0; j < pocetRadku; j++)
             {
                 // This is a selection sort. Each pass takes the smallest remaining key and
                 // blanks it so it is used only once. The comparison is culture-aware.
                 min = "";
                 poz = -1;
-                for (int k = 0; k < a; k++)
+                for (int k = 0; k < pocetRadku; k++)
                 {
                     // Blank keys are skipped. Once the real keys run out, the remaining rows are
                     // filled with empty cells, so empty rows end up at the bottom.

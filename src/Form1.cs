@@ -603,26 +603,26 @@ namespace GST2
 			// Convert.ToInt16 throws on an empty or non-numeric value, so FCE, FCF and TRV must
 			// always hold digits. A designation missing from Konstanty reads as "" and throws here
 			// too.
-			int vst = System.Convert.ToInt16(CtiHodnotuKonstanty("FCE"));
+			int fce = System.Convert.ToInt16(CtiHodnotuKonstanty("FCE"));
 			// A socket never shows input mode 0. A stored 0 is displayed as 1, so radioButton2 and
 			// radioButton9 end up checked.
-			if(JeZasuvka && vst == 0)
+			if(JeZasuvka && fce == 0)
 			{
-				vst = 1;
+				fce = 1;
 			}
-			radioButton1.Checked = vst == 0;
+			radioButton1.Checked = fce == 0;
 			radioButton2.Checked = !radioButton1.Checked;
-			radioButton9.Checked = (vst & 1) == 1;
-			radioButton10.Checked = (vst & 2) == 2;
-			radioButton11.Checked = (vst & 3) == 3;
-			radioButton12.Checked = (vst & 4) == 4;
-			radioButton13.Checked = (vst & 5) == 5;
-			radioButton37.Checked = vst < 16;
-			radioButton38.Checked = (vst & 16) == 16;
-			radioButton41.Checked = (vst & 32) == 32;
-			radioButton39.Checked = (vst & 48) == 48;
-			radioButton40.Checked = (vst & 64) == 64;
-			if(vst == 0)
+			radioButton9.Checked = (fce & 1) == 1;
+			radioButton10.Checked = (fce & 2) == 2;
+			radioButton11.Checked = (fce & 3) == 3;
+			radioButton12.Checked = (fce & 4) == 4;
+			radioButton13.Checked = (fce & 5) == 5;
+			radioButton37.Checked = fce < 16;
+			radioButton38.Checked = (fce & 16) == 16;
+			radioButton41.Checked = (fce & 32) == 32;
+			radioButton39.Checked = (fce & 48) == 48;
+			radioButton40.Checked = (fce & 64) == 64;
+			if(fce == 0)
 			{
 				radioButton9.Checked = true;
 			}
@@ -630,37 +630,37 @@ namespace GST2
 			// Only "Z" checks the box, and any other stored value shows unchecked. The next change
 			// of the box writes back "B" or "Z".
 			cbNapajeni.Checked = (nap == "Z");
-			string zm = CtiHodnotuKonstanty("FCG");
-			radioButton19.Checked = (zm == "0");
-			radioButton20.Checked = (zm == "1");
-			radioButton21.Checked = (zm == "2");
-			int rst = System.Convert.ToInt16(CtiHodnotuKonstanty("FCF"));
-			radioButton7.Checked = rst == 0;
+			string fcg = CtiHodnotuKonstanty("FCG");
+			radioButton19.Checked = (fcg == "0");
+			radioButton20.Checked = (fcg == "1");
+			radioButton21.Checked = (fcg == "2");
+			int fcf = System.Convert.ToInt16(CtiHodnotuKonstanty("FCF"));
+			radioButton7.Checked = fcf == 0;
 			radioButton8.Checked = !radioButton7.Checked;
-			radioButton18.Checked = (rst & 1) == 1;
-			radioButton17.Checked = (rst & 2) == 2;
-			radioButton16.Checked = (rst & 3) == 3;
-			radioButton15.Checked = (rst & 4) == 4;
-			radioButton14.Checked = (rst & 5) == 5;
-			radioButton42.Checked = rst < 16;
-			radioButton43.Checked = (rst & 16) == 16;
-			radioButton46.Checked = (rst & 32) == 32;
-			radioButton44.Checked = (rst & 48) == 48;
-			radioButton45.Checked = (rst & 64) == 64;
-			if(rst == 0)
+			radioButton18.Checked = (fcf & 1) == 1;
+			radioButton17.Checked = (fcf & 2) == 2;
+			radioButton16.Checked = (fcf & 3) == 3;
+			radioButton15.Checked = (fcf & 4) == 4;
+			radioButton14.Checked = (fcf & 5) == 5;
+			radioButton42.Checked = fcf < 16;
+			radioButton43.Checked = (fcf & 16) == 16;
+			radioButton46.Checked = (fcf & 32) == 32;
+			radioButton44.Checked = (fcf & 48) == 48;
+			radioButton45.Checked = (fcf & 64) == 64;
+			if(fcf == 0)
 			{
 				radioButton18.Checked = true;
 			}
-			string hze = CtiHodnotuKonstanty("FCH");
-			radioButton24.Checked = (hze == "0");
-			radioButton23.Checked = (hze == "1");
-			radioButton22.Checked = (hze == "2");
+			string fch = CtiHodnotuKonstanty("FCH");
+			radioButton24.Checked = (fch == "0");
+			radioButton23.Checked = (fch == "1");
+			radioButton22.Checked = (fch == "2");
 			// Each control's Tag holds the designation of its constant, and a control with no Tag
 			// throws on ToString.
 			konstPINkod.Text = CtiHodnotuKonstanty(konstPINkod.Tag.ToString());
 			// Unknown letters, "C" included, select entry 0.
-			string j = CtiHodnotuKonstanty("JAZ");
-			switch(j)
+			string jazyk = CtiHodnotuKonstanty("JAZ");
+			switch(jazyk)
 			{
 				case "P": konstJazyk.SelectedIndex = 1;
 					break;
@@ -795,15 +795,15 @@ namespace GST2
 			konst024.Text = CtiHodnotuKonstanty(konst024.Tag.ToString()).Trim();
 			// PKC, PPC and PDK each pack two flags: 1 checks the a box, 2 the b box, 3 both. Any
 			// value of 2 or more checks the b box. ToUInt16 throws on a negative or empty value.
-			uint k2 = System.Convert.ToUInt16(CtiHodnotuKonstanty("PKC"));
-			cbPro1a.Checked = (k2 == 1) || (k2 == 3);
-			cbPro1b.Checked = k2 >= 2;
-			k2 = System.Convert.ToUInt16(CtiHodnotuKonstanty("PPC"));
-			cbPro2a.Checked = (k2 == 1) || (k2 == 3);
-			cbPro2b.Checked = k2 >= 2;
-			k2 = System.Convert.ToUInt16(CtiHodnotuKonstanty("PDK"));
-			cbPro3a.Checked = (k2 == 1) || (k2 == 3);
-			cbPro3b.Checked = k2 >= 2;
+			uint prozvoneni = System.Convert.ToUInt16(CtiHodnotuKonstanty("PKC"));
+			cbPro1a.Checked = (prozvoneni == 1) || (prozvoneni == 3);
+			cbPro1b.Checked = prozvoneni >= 2;
+			prozvoneni = System.Convert.ToUInt16(CtiHodnotuKonstanty("PPC"));
+			cbPro2a.Checked = (prozvoneni == 1) || (prozvoneni == 3);
+			cbPro2b.Checked = prozvoneni >= 2;
+			prozvoneni = System.Convert.ToUInt16(CtiHodnotuKonstanty("PDK"));
+			cbPro3a.Checked = (prozvoneni == 1) || (prozvoneni == 3);
+			cbPro3b.Checked = prozvoneni >= 2;
 			cbPouzivatHK.Checked = pouzivatHK;
 		}
 //--------------------------------------------------------------------------------
