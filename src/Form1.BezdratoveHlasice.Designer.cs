@@ -1,14 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using System.IO.Ports;
-using System.Text;
-using System.Xml.Serialization;
-using System.Net.Mail;
-using System.Net.Sockets;
-
-using FTD2XX_NET;
 
 namespace GST2
 {

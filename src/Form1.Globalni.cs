@@ -1,12 +1,7 @@
 namespace GST2
 {
     using System;
-    using System.Drawing.Imaging;
     using System.Windows.Forms;
-    using System.IO.Ports;
-    using System.Media;
-
-    using FTD2XX_NET;
     using System.Resources;
     public partial class Form1 : System.Windows.Forms.Form
     {

@@ -3,8 +3,6 @@ namespace GST2
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using System.Resources;
-    using System.Text;    
     using System.Windows.Forms;
 
     public partial class Form1 : Form

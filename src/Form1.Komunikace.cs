@@ -1,5 +1,4 @@
 using System;
-using System.IO.Ports;
 using System.Windows.Forms;
 
 namespace GST2
@@ -32,7 +31,7 @@ namespace GST2
                     // that only the version digit remains, so 0x81 gives wireless and digit 1.
                     if (text[4] > 128)
                     {
-                        text[4] = System.Convert.ToByte(System.Convert.ToInt16(text[4]) - 128);
+                        text[4] = System.Convert.ToByte(text[4] - 128);
                         BezdratovaVerze = true;
                     }
                     else
@@ -110,12 +109,12 @@ namespace GST2
                 {                                                 //brát v úvahu PoždadavekSmazat - v případě více prvků
                     Int32 CisloSmazanehoHK = -1;                              //Načteme číslo právě smazaného HK              
 
-                    try { CisloSmazanehoHK = System.Convert.ToInt16(text[2]) * 256 + System.Convert.ToInt16(text[3]); }
+                    try { CisloSmazanehoHK = text[2] * 256 + text[3]; }
                     catch (Exception) { CisloSmazanehoHK = -1; }
                     
                     PocetHK = 0;
 
-                    try { PocetHK = System.Convert.ToInt16(text[4]) * 256 + System.Convert.ToInt16(text[5]); }
+                    try { PocetHK = text[4] * 256 + text[5]; }
                     catch (Exception) { PocetHK = 0; }
 
                     if(CisloSmazanehoHK>-1)                //Pořadové číslo controlleru
@@ -131,7 +130,6 @@ namespace GST2
                             HK[i].VyrobniCislo = HK[i + 1].VyrobniCislo;
                             HK[i].Teplota = HK[i + 1].Teplota;
                             HK[i].MaOdeslatSMS = HK[i + 1].MaOdeslatSMS;
-                            HK[i].Poslano = HK[i + 1].Poslano;
                             HK[i].ChybaTeploty = HK[i + 1].ChybaTeploty;
                             HK[i].Alarm = HK[i + 1].Alarm;
                             HK[i].ChybaBaterie = HK[i + 1].ChybaBaterie;
@@ -146,9 +144,9 @@ namespace GST2
                 }
                 else if (text[2] * 256 + text[3] >= 290 && text[2] * 256 + text[3] <= 293)            //Pokud přišel název některého HK tak ten ukládáme a znovu ho zobrazíme na plochu
                 {
-                    Int32 Strana = System.Convert.ToInt16(text[2] * 256 + text[3]) % 290 * 16;
+                    Int32 Strana = (text[2] * 256 + text[3]) % 290 * 16;
 
-                    if (System.Convert.ToInt16(text[2] * 256 + text[3]) % 290 <= NacistNazvyHK) { NacistNazvyHK--; }
+                    if ((text[2] * 256 + text[3]) % 290 <= NacistNazvyHK) { NacistNazvyHK--; }
                     
                     for (Int32 i = 0; i < 16; i++)
                     {
@@ -158,7 +156,7 @@ namespace GST2
                             String Nazev = "";
                             for (Int32 j = 0; j < 8; j++)
                             {
-                                Nazev = Nazev + System.Convert.ToString(System.Convert.ToChar(text[4 + i * 8 + j]));
+                                Nazev = Nazev + System.Convert.ToChar(text[4 + i * 8 + j]);
                             }
                             HK[Strana + i].Nazev = Nazev;
                         }
@@ -171,7 +169,7 @@ namespace GST2
                 }
                 else if (text[2] * 256 + text[3] == 285)                                    //Pokud přišel celkový počet HK tak ukládáme informaci o tom jaký je počet HK
                 {
-                    try { PocetHK = System.Convert.ToInt16(text[5]) * 256 + System.Convert.ToInt16(text[6]); }
+                    try { PocetHK = text[5] * 256 + text[6]; }
                     catch (Exception) { PocetHK = 0; }
 
                     // The last page of 16 names: for example, 1–16 detectors give 0, 17–32 give 1,
@@ -194,7 +192,7 @@ namespace GST2
 
                     Int32 PoradovaPozice = -1;
 
-                    try { PoradovaPozice = System.Convert.ToInt16(text[7]) * 256 + System.Convert.ToInt16(text[8]); }
+                    try { PoradovaPozice = text[7] * 256 + text[8]; }
                     catch (Exception) { PoradovaPozice = -1; }
 
                     // A position of 0 means no record is attached, and a position of 1 fills
@@ -204,17 +202,17 @@ namespace GST2
                         HK[PoradovaPozice - 1].Poslano = true;
                         HK[PoradovaPozice - 1].Poradi = PoradovaPozice;
                         // The serial number is three bytes, big-endian.
-                        HK[PoradovaPozice - 1].VyrobniCislo = System.Convert.ToInt16(text[9]) * 256 * 256 + System.Convert.ToInt16(text[10]) * 256 + System.Convert.ToInt16(text[11]);
+                        HK[PoradovaPozice - 1].VyrobniCislo = text[9] * 256 * 256 + text[10] * 256 + text[11];
                         // The low 7 bits give whole degrees, the tenths in the low nibble of
                         // text[13] are added, and the top bit negates the sum. For example, 0x15
                         // and 0x03 give 21.3, 0x83 and 0x07 give -3.7.
-                        HK[PoradovaPozice - 1].Teplota = System.Convert.ToSingle(text[12] & 127);
-                        HK[PoradovaPozice - 1].Teplota = HK[PoradovaPozice - 1].Teplota + System.Convert.ToSingle(text[13] & 15) / 10;
-                        if (System.Convert.ToInt16(text[12]) >= 128) { HK[PoradovaPozice - 1].Teplota = HK[PoradovaPozice - 1].Teplota * -1; }
-                        HK[PoradovaPozice - 1].MaOdeslatSMS = (System.Convert.ToSingle(text[13] & 16) != 0);
-                        HK[PoradovaPozice - 1].ChybaTeploty = (System.Convert.ToSingle(text[13] & 32) != 0);
-                        HK[PoradovaPozice - 1].Alarm = (System.Convert.ToSingle(text[13] & 64) != 0);
-                        HK[PoradovaPozice - 1].ChybaBaterie = (System.Convert.ToSingle(text[13] & 128) != 0);
+                        HK[PoradovaPozice - 1].Teplota = text[12] & 127;
+                        HK[PoradovaPozice - 1].Teplota = HK[PoradovaPozice - 1].Teplota + (text[13] & 15) / 10f;
+                        if (text[12] >= 128) { HK[PoradovaPozice - 1].Teplota = HK[PoradovaPozice - 1].Teplota * -1; }
+                        HK[PoradovaPozice - 1].MaOdeslatSMS = ((text[13] & 16) != 0);
+                        HK[PoradovaPozice - 1].ChybaTeploty = ((text[13] & 32) != 0);
+                        HK[PoradovaPozice - 1].Alarm = ((text[13] & 64) != 0);
+                        HK[PoradovaPozice - 1].ChybaBaterie = ((text[13] & 128) != 0);
                         // The display is refreshed only when the last record arrives.
                         if (PoradovaPozice == PocetHK) { ZobrazitHK(); }
                     }
@@ -227,7 +225,7 @@ namespace GST2
                 {
                     if (text[4] > 128)
                     {
-                        text[4] = System.Convert.ToByte(System.Convert.ToInt16(text[4]) - 128);
+                        text[4] = System.Convert.ToByte(text[4] - 128);
                         BezdratovaVerze = true;
                     }
                     else
@@ -254,14 +252,14 @@ namespace GST2
                 else
                 {
                     Int32 PrijateID = -1;
-                    try { PrijateID = System.Convert.ToInt16(text[2]) * 256 + System.Convert.ToInt16(text[3]); }
+                    try { PrijateID = text[2] * 256 + text[3]; }
                     catch (Exception) { }
 
                     if (PrijateID != -1)
                     {
                         try
                         {
-                            Pozice = VratCisloKonstanty(System.Convert.ToInt16(System.Convert.ToChar(text[2])) * 256 + System.Convert.ToInt16(System.Convert.ToInt16(text[3]))); 
+                            Pozice = VratCisloKonstanty(text[2] * 256 + text[3]); 
                         }
                         catch (Exception) { }
 
@@ -275,11 +273,10 @@ namespace GST2
                             else if (text[4] == 220 && text[5] == 220) { lVstup1.Text = LocRM.GetString("msg020"); }
                             else
                             {
-                                Double Teplota1 = 0;
                                 // Whole degrees plus tenths, with 128 or more meaning negative.
                                 // For example, 20 and 5 give 20.5, while 133 and 2 give 133.2,
                                 // shown as -5.2.
-                                Teplota1 = System.Convert.ToDouble(text[4]) + System.Convert.ToDouble(text[5]) / 10;
+                                Double Teplota1 = text[4] + text[5] / 10.0;
                                 if (Teplota1 >= 128) { Teplota1 = Math.Round((Teplota1 - 128) * -1, 1); }
                                 lVstup1.Text = LocRM.GetString("msg021") + " " + Teplota1.ToString() + "°C";
                             }
@@ -290,8 +287,7 @@ namespace GST2
                             else if (text[6] == 220 && text[7] == 220) { lVstup2.Text = LocRM.GetString("msg020"); }
                             else
                             {
-                                Double Teplota2 = 0;
-                                Teplota2 = System.Convert.ToDouble(text[6]) + System.Convert.ToDouble(text[7]) / 10;
+                                Double Teplota2 = text[6] + text[7] / 10.0;
                                 if (Teplota2 >= 128) { Teplota2 = Math.Round((Teplota2 - 128) * -1, 1); }
                                 lVstup2.Text = LocRM.GetString("msg021") + " " + Teplota2.ToString() + "°C";
                             }
@@ -316,7 +312,7 @@ namespace GST2
                                 // text[1] holds the frame length minus one, which is payload + 3
                                 // (see the header built in PosliData), so this gives the payload
                                 // size. For example, a 2-byte payload arrives with length byte 5.
-                                Int32 Velikost = System.Convert.ToInt16(text[1]) - 3;
+                                Int32 Velikost = text[1] - 3;
                                 // The first four characters of Typ choose the encoding, so Typ
                                 // must be at least 4 characters long, or Substring throws.
                                 String Typ = Konstanty[Pozice].Typ.Substring(0, 4);
@@ -330,7 +326,7 @@ namespace GST2
                                             // INT bytes are joined as decimal text. Digit bytes 0,
                                             // 1, 5 give "015", while a single INT1 byte such as
                                             // 200 gives "200".
-                                            Konstanty[Pozice].Hodnota += System.Convert.ToString(System.Convert.ToInt16(text[4 + i]));
+                                            Konstanty[Pozice].Hodnota += System.Convert.ToString(text[4 + i]);
                                             i++;
                                         }
                                         break;
@@ -338,7 +334,7 @@ namespace GST2
                                         if (text[4] != 32 && text[5] != 32)             //32-Mezernik - pokud je na první nebo ve druhé pozici, není v této konstantě číslo
                                         {
 
-                                            Int32 Cislo1 = System.Convert.ToInt16(text[4]);
+                                            Int32 Cislo1 = text[4];
                                             if (Cislo1 >= 128)                          //Pokud je záporné
                                             {
                                                 Konstanty[Pozice].Hodnota += "-";
@@ -346,19 +342,19 @@ namespace GST2
                                             }
                                             Konstanty[Pozice].Hodnota += System.Convert.ToString(Cislo1);
                                             Konstanty[Pozice].Hodnota += ",";
-                                            Konstanty[Pozice].Hodnota += System.Convert.ToString(System.Convert.ToInt16(text[5]) * 10);
+                                            Konstanty[Pozice].Hodnota += System.Convert.ToString(text[5] * 10);
                                         }
                                         break;
                                     case "CAS ":                                    //Výpočet počtu sekund ze 3 bytů pro čas
                                         // Hours, minutes and seconds in three bytes become a count
                                         // of seconds. For example, 19, 5, 0 gives 68700, the same
                                         // value PosliData splits back into bytes.
-                                        Konstanty[Pozice].Hodnota = System.Convert.ToString(System.Convert.ToInt64(text[4]) * 60 * 60 + System.Convert.ToInt64(text[5]) * 60 + System.Convert.ToInt64(text[6]));
+                                        Konstanty[Pozice].Hodnota = System.Convert.ToString(text[4] * 60 * 60 + text[5] * 60 + text[6]);
                                         break;
                                     case "CHAR":                                    //Přenesení všech znaků do textu
                                         while (i < Velikost)
                                         {
-                                            Konstanty[Pozice].Hodnota += System.Convert.ToString(System.Convert.ToChar(text[4 + i]));
+                                            Konstanty[Pozice].Hodnota += System.Convert.ToChar(text[4 + i]);
                                             i++;
                                         }
                                         break;
@@ -368,7 +364,7 @@ namespace GST2
                                         // PosliData, which sends spaces as 32.
                                         while (i < Velikost)                     //Uložení čísla do celočíselné konstanty
                                         {
-                                            byte NacitanaKonstanta = System.Convert.ToByte(text[4 + i]);
+                                            byte NacitanaKonstanta = text[4 + i];
                                             if (NacitanaKonstanta < 10)
                                             {
                                                 Konstanty[Pozice].Hodnota += System.Convert.ToString(NacitanaKonstanta);
@@ -409,7 +405,7 @@ namespace GST2
                     }
                 }
             }
-            else if (System.Convert.ToInt16(System.Convert.ToChar(text[1])) * 256 + System.Convert.ToInt16(System.Convert.ToInt16(text[2])) == 285)
+            else if (text[1] * 256 + text[2] == 285)
             {
                 // An acknowledgement of ID 285 (0x01, 0x1D, the detector mode frame sent by
                 // PosliData) ends the mode change. It clears the learning flags and NacistHK and
@@ -437,7 +433,7 @@ namespace GST2
                 timer1.Enabled = false;
                 // Acknowledgement of a known constant clears its Zmena, so PosliData moves to the
                 // next one.
-                try { Pozice = VratCisloKonstanty(System.Convert.ToInt16(System.Convert.ToChar(text[1])) * 256 + System.Convert.ToInt16(System.Convert.ToInt16(text[2]))); }
+                try { Pozice = VratCisloKonstanty(text[1] * 256 + text[2]); }
                 catch (Exception) { }
 
                 if (Pozice >= 0)
@@ -448,7 +444,7 @@ namespace GST2
                 }
                 else
                 {
-                    try { Pozice = System.Convert.ToInt16(System.Convert.ToChar(text[1])) * 256 + System.Convert.ToInt16(System.Convert.ToInt16(text[2])); }
+                    try { Pozice = text[1] * 256 + text[2]; }
                     catch (Exception) { }
 
                     // Acknowledgement of a name page clears ZmenaNazvu on that page's 16 entries,
@@ -518,7 +514,7 @@ namespace GST2
         private void PosliPrikaz(byte Prikaz, Int32 ID)
         {
             byte[] TextNaPort = new byte[4];
-            TextNaPort[0] = System.Convert.ToByte(0xFF);
+            TextNaPort[0] = 0xFF;
             TextNaPort[1] = Prikaz;
             TextNaPort[2] = System.Convert.ToByte(ID / 256);
             TextNaPort[3] = System.Convert.ToByte(ID % 256);
@@ -695,10 +691,10 @@ namespace GST2
             {
                 byte[] TextNaPort = new byte[100];
 
-                TextNaPort[0] = System.Convert.ToByte(0xFF);   //Zahájení komunikace
-                TextNaPort[1] = System.Convert.ToByte(0x89);   //Dotaz na stav modemu
-                TextNaPort[2] = System.Convert.ToByte(0x01);
-                TextNaPort[3] = System.Convert.ToByte(0x1B);
+                TextNaPort[0] = 0xFF;   //Zahájení komunikace
+                TextNaPort[1] = 0x89;   //Dotaz na stav modemu
+                TextNaPort[2] = 0x01;
+                TextNaPort[3] = 0x1B;
 
                 tslKomunikace.Text = LocRM.GetString("msg026");
                 PosliNaPort(TextNaPort, 4);
@@ -962,7 +958,7 @@ namespace GST2
                                 // Padded with spaces to n characters, and only the first n are
                                 // sent. Each character must be below 256, or Convert.ToByte(char)
                                 // throws.
-                                TextNaPort[Pos++] = System.Convert.ToByte(System.Convert.ToChar(Konstanty[Pozice].Hodnota.PadRight(Velikost, ' ').Substring(i, 1)));
+                                TextNaPort[Pos++] = System.Convert.ToByte(Konstanty[Pozice].Hodnota.PadRight(Velikost, ' ')[i]);
                             }
                             break;
                         case "TEL ":
@@ -988,7 +984,7 @@ namespace GST2
                     }
                     // Header: 0xFF, length = Pos - 1 = payload + 3, then the constant's Cislo
                     // big-endian. For example, ID 285 is written as 0x01, 0x1D.
-                    TextNaPort[0] = System.Convert.ToByte(0xFF);  //Command
+                    TextNaPort[0] = 0xFF;  //Command
                     TextNaPort[1] = System.Convert.ToByte(Pos - 1); //velikost komunikace(max 255 database & command)
                     TextNaPort[2] = System.Convert.ToByte(Konstanty[Pozice].Cislo / 256);  //database ID/256  250        
                     TextNaPort[3] = System.Convert.ToByte(Konstanty[Pozice].Cislo % 256);  //database ID%256 10
@@ -1010,10 +1006,10 @@ namespace GST2
                     // 0xCB when learning is also on.
                     if (VypniUceni)
                     {
-                        TextNaPort[PozIdx++] = System.Convert.ToByte(0xFF);    //Command
-                        TextNaPort[PozIdx++] = System.Convert.ToByte(0xC5);    //Velikost komunikace
-                        TextNaPort[PozIdx++] = System.Convert.ToByte(0x00);    //Database ID/256  250        
-                        TextNaPort[PozIdx++] = System.Convert.ToByte(0x00);    //Database ID%256 10
+                        TextNaPort[PozIdx++] = 0xFF;    //Command
+                        TextNaPort[PozIdx++] = 0xC5;    //Příkaz
+                        TextNaPort[PozIdx++] = 0x00;    //Database ID/256  250        
+                        TextNaPort[PozIdx++] = 0x00;    //Database ID%256 10
                     }
                     else
                     {
@@ -1027,10 +1023,10 @@ namespace GST2
                             }
                         }
 
-                        TextNaPort[PozIdx++] = System.Convert.ToByte(0xFF);    //Command
-                        TextNaPort[PozIdx++] = System.Convert.ToByte(0x03);    //Velikost komunikace
-                        TextNaPort[PozIdx++] = System.Convert.ToByte(0x01);    //Database ID/256  250        
-                        TextNaPort[PozIdx++] = System.Convert.ToByte(0x1D);    //Database ID%256 10
+                        TextNaPort[PozIdx++] = 0xFF;    //Command
+                        TextNaPort[PozIdx++] = 0x03;    //Velikost komunikace
+                        TextNaPort[PozIdx++] = 0x01;    //Database ID/256  250        
+                        TextNaPort[PozIdx++] = 0x1D;    //Database ID%256 10
                         TextNaPort[PozIdx++] = hkData;
                         // Overwrites the 0x03 written above with PozIdx - 1 = 4. This matches the
                         // rule used for constants, where the length byte is payload + 3.
@@ -1055,8 +1051,8 @@ namespace GST2
                     if (HK_num >= 0)
                     {
                         Int32 PozIdx = 0;
-                        TextNaPort[PozIdx++] = System.Convert.ToByte(0xFF);    //Command
-                        TextNaPort[PozIdx++] = System.Convert.ToByte(0x83);    //Velikost komunikace
+                        TextNaPort[PozIdx++] = 0xFF;    //Command
+                        TextNaPort[PozIdx++] = 0x83;    //Velikost komunikace
                         // The whole 16-name page holding the first pending entry is sent to ID 290
                         // + page. 16 names × 8 bytes = 128 bytes, plus the 4-byte header, makes
                         // 132, so the length byte is 131 = 0x83.
@@ -1074,8 +1070,7 @@ namespace GST2
                             j = 0;
                             while (j < 8)
                             {
-                                Char Pismeno = System.Convert.ToChar(Text.Substring(j, 1));
-                                TextNaPort[PozIdx++] = System.Convert.ToByte(Pismeno);
+                                TextNaPort[PozIdx++] = System.Convert.ToByte(Text[j]);
                                 j++;
                             }
                             if (PokracovatPriChybe) { HK[HK_num / 16 * 16 + i].ZmenaNazvu = false; }
@@ -1087,10 +1082,10 @@ namespace GST2
                     else if (NacistUceni)
                     {
                         Int32 PozIdx = 0;
-                        TextNaPort[PozIdx++] = System.Convert.ToByte(0xFF);    //Command
-                        TextNaPort[PozIdx++] = System.Convert.ToByte(0xC4);    //Velikost komunikace
-                        TextNaPort[PozIdx++] = System.Convert.ToByte(0x00);  //Database ID/256  250        
-                        TextNaPort[PozIdx++] = System.Convert.ToByte(0x00);  //Database ID%256 10
+                        TextNaPort[PozIdx++] = 0xFF;    //Command
+                        TextNaPort[PozIdx++] = 0xC4;    //Příkaz
+                        TextNaPort[PozIdx++] = 0x00;  //Database ID/256  250        
+                        TextNaPort[PozIdx++] = 0x00;  //Database ID%256 10
                         Poslano = "uHK";
                         tslKomunikace.Text = LocRM.GetString("msg032") + " " + Poslano;
                         if (PokracovatPriChybe) { NacistUceni = false; }
@@ -1099,8 +1094,8 @@ namespace GST2
                     else if (CisloMazanehoHK != -1)
                     {
                         Int32 PozIdx = 0;
-                        TextNaPort[PozIdx++] = System.Convert.ToByte(0xFF);    //Command
-                        TextNaPort[PozIdx++] = System.Convert.ToByte(0xC3);    //Velikost komunikace
+                        TextNaPort[PozIdx++] = 0xFF;    //Command
+                        TextNaPort[PozIdx++] = 0xC3;    //Příkaz
                         // The device numbers detectors from 1.
                         TextNaPort[PozIdx++] = System.Convert.ToByte((CisloMazanehoHK + 1) / 256);  //Database ID/256  250        
                         TextNaPort[PozIdx++] = System.Convert.ToByte((CisloMazanehoHK + 1) % 256);  //Database ID%256 10

@@ -2,9 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using System.Text;
-using System.IO.Ports;
-using System.Resources;
 
 namespace GST2
 {
@@ -17,8 +14,6 @@ namespace GST2
         /// </summary>
         private void tiskNastaveni_PrintPage(object sender, PrintPageEventArgs ev)
         {
-            radek = ev.MarginBounds.Top;
-
             float posun;
             string tiskni1 = null, tiskni2 = null;
 

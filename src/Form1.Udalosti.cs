@@ -1,12 +1,9 @@
-using Microsoft.Win32;
 using System;
-using System.Linq;
 using System.Threading;
 using System.Globalization;
 using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
-using System.Net.NetworkInformation;
 using FTD2XX_NET;
 
 
@@ -575,7 +572,7 @@ namespace GST2
         private void konstGSMkopie1_Validated(object sender, EventArgs e)
         {
             // The number is mirrored into three other boxes, then stored under the sender's Tag.
-            konstGSMd1.Text = ((MaskedTextBox)sender).Text.ToString();
+            konstGSMd1.Text = ((MaskedTextBox)sender).Text;
             konstGSMd1b.Text = ((MaskedTextBox)sender).Text;
             konstGSMd1c.Text = ((MaskedTextBox)sender).Text;
 
@@ -805,7 +802,7 @@ namespace GST2
         private void dgvGSMc_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             // EditedFormattedValue is the text as typed, before it is committed to Value.
-            string cislo = (string)((dgvGSMc as DataGridView).CurrentCell.EditedFormattedValue);
+            string cislo = (string)dgvGSMc.CurrentCell.EditedFormattedValue;
             if (dgvGSMc.CurrentCell.ColumnIndex == 0)
             {
                 if (cislo.Length > 0)
@@ -833,15 +830,15 @@ namespace GST2
         {
 
             string hodnota = "";
-            if ((dgvGSMc as DataGridView).CurrentCell.Value != null)
-                hodnota = (dgvGSMc as DataGridView).CurrentCell.Value.ToString();
+            if (dgvGSMc.CurrentCell.Value != null)
+                hodnota = dgvGSMc.CurrentCell.Value.ToString();
 
             int cisloRadku = dgvGSMc.CurrentCell.RowIndex;
             if (dgvGSMc.CurrentCell.ColumnIndex == 0)
             {
                 // In the number column, row r is stored in the constant r places after GC001.
                 // Other columns go to PopisyTelefonu, which is indexed from 1.
-                Konstanty[(dgvGSMc.CurrentCell.RowIndex) + VratCisloKonstanty("GC001")].Hodnota = hodnota;
+                Konstanty[cisloRadku + VratCisloKonstanty("GC001")].Hodnota = hodnota;
             }
             else
             {
@@ -866,7 +863,7 @@ namespace GST2
                 // where descriptions are equal. The fixed width of 200 is what lets the key be
                 // split again below.
                 if (dgvGSMc.Rows[i].Cells[0] != null && dgvGSMc.Rows[i].Cells[1] != null)
-                    Radek[i] = ((string)(System.Convert.ToString(dgvGSMc.Rows[i].Cells[1].Value))).PadRight(200, ' ') + ((string)(System.Convert.ToString(dgvGSMc.Rows[i].Cells[0].Value))).PadRight(15, ' ');
+                    Radek[i] = System.Convert.ToString(dgvGSMc.Rows[i].Cells[1].Value).PadRight(200, ' ') + System.Convert.ToString(dgvGSMc.Rows[i].Cells[0].Value).PadRight(15, ' ');
                 else
                     Radek[i] = "";
             }

@@ -8,7 +8,7 @@ namespace GST2
 	public partial class Form1  : Form
 	{
 		/// <summary>
-		/// Obsah implementačního fragmentu.
+		/// Záložka Vstupy a první část záložky Základní nastavení.
 		/// </summary>
 		private void InitializeComponentPart3(){
 			System.ComponentModel.ComponentResourceManager resources =

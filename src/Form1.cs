@@ -179,7 +179,7 @@ namespace GST2
 							// or a serial longer than 10 shifts the later fields. Only the name is
 							// held to exactly 8 characters, by the Substring.
 							l = "HK0" + System.Convert.ToString(HK[i].Poradi).PadRight(3);
-							l += System.Convert.ToString(HK[i].Nazev).PadRight(8, ' ').Substring(0, 8);
+							l += HK[i].Nazev.PadRight(8, ' ').Substring(0, 8);
 							l += System.Convert.ToString(HK[i].VyrobniCislo).PadRight(10);
 							sw.WriteLine(l);
 						}
@@ -717,7 +717,7 @@ namespace GST2
 				konstT2a.Value = System.DateTime.Today.AddSeconds(System.Convert.ToUInt32(CtiHodnotuKonstanty(konstT2a.Tag.ToString())));
 			}
 			konstT1b.Value = System.DateTime.Today.AddSeconds(System.Convert.ToUInt32(CtiHodnotuKonstanty(konstT1b.Tag.ToString())));
-			konstT2b.Value = System.DateTime.Today.AddSeconds(System.Convert.ToUInt32(CtiHodnotuKonstanty(konstT2b.Tag.ToString())));;
+			konstT2b.Value = System.DateTime.Today.AddSeconds(System.Convert.ToUInt32(CtiHodnotuKonstanty(konstT2b.Tag.ToString())));
 			konstT03.Value = System.DateTime.Today.AddSeconds(System.Convert.ToUInt32(CtiHodnotuKonstanty(konstT03.Tag.ToString())));
 			konstT3a.Value = System.DateTime.Today.AddSeconds(System.Convert.ToUInt32(CtiHodnotuKonstanty(konstT3a.Tag.ToString())));
 			konstT3b.Value = System.DateTime.Today.AddSeconds(System.Convert.ToUInt32(CtiHodnotuKonstanty(konstT3b.Tag.ToString())));
