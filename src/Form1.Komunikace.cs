@@ -259,7 +259,7 @@ namespace GST2
                     {
                         try
                         {
-                            Pozice = VratCisloKonstanty(text[2] * 256 + text[3]); 
+                            Pozice = VratCisloKonstanty(PrijateID);
                         }
                         catch (Exception) { }
 
